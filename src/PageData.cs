@@ -24,10 +24,11 @@ namespace Bibouroku
         /// data directory.
         /// </summary>
         private int key;
-        private string titleText;
+        // 空文字で始める（MonoのRichTextBox.Rtfはnullを受け付けない）
+        private string titleText = "";
         private string titleConvertedText = "";
         private byte[] titleInk;
-        private string contentText;
+        private string contentText = "";
         private string contentConvertedText = "";
         private byte[] contentInk;
         private int categoryId = 1;

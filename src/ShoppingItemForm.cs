@@ -64,7 +64,7 @@ namespace Bibouroku
 			service.Pickup();
 			if (service.AmazonItems.Count == 0)
 			{
-				Close();
+				BeginInvoke(new MethodInvoker(Close));
 				return;
 			}
 			ItemViewControl.Item = service.AmazonItems[0];
