@@ -74,10 +74,12 @@ namespace Microsoft.Web.Services3
 			SoapEnvelope request = new SoapEnvelope();
 			request.LoadXml("<soap:Envelope xmlns:soap=\"" + SoapEnvelope.Namespace + "\"><soap:Header/><soap:Body/></soap:Envelope>");
 			XmlSerializer inSerializer = new XmlSerializer(parameter.ParameterType, new XmlRootAttribute(inElement.ElementName.Length > 0 ? inElement.ElementName : parameter.Name) { Namespace = inElement.Namespace });
-			using (XmlWriter writer = request.Body.CreateNavigator().AppendChild())
+			XmlDocument content = new XmlDocument();
+			using (XmlWriter writer = content.CreateNavigator().AppendChild())
 			{
 				inSerializer.Serialize(writer, parameters[0]);
 			}
+			request.Body.AppendChild(request.ImportNode(content.DocumentElement, true));
 			foreach (PolicyAssertion assertion in policy.Assertions)
 			{
 				assertion.CreateClientOutputFilter().ProcessMessage(request);
@@ -117,15 +119,15 @@ namespace Microsoft.Web.Services3
 				assertion.CreateClientInputFilter().ProcessMessage(response);
 			}
 
-			XmlElement content = (XmlElement)response.Body.SelectSingleNode("*");
-			if (content.LocalName == "Fault" && content.NamespaceURI == SoapEnvelope.Namespace)
+			XmlElement result = (XmlElement)response.Body.SelectSingleNode("*");
+			if (result.LocalName == "Fault" && result.NamespaceURI == SoapEnvelope.Namespace)
 			{
-				XmlNode code = content.SelectSingleNode("faultcode");
-				XmlNode text = content.SelectSingleNode("faultstring");
+				XmlNode code = result.SelectSingleNode("faultcode");
+				XmlNode text = result.SelectSingleNode("faultstring");
 				throw new SoapException(text != null ? text.InnerText : "", new XmlQualifiedName(code != null ? code.InnerText : "Server"));
 			}
 			XmlSerializer outSerializer = new XmlSerializer(method.ReturnType, new XmlRootAttribute(outElement.ElementName) { Namespace = outElement.Namespace });
-			return new object[] { outSerializer.Deserialize(new XmlNodeReader(content)) };
+			return new object[] { outSerializer.Deserialize(new XmlNodeReader(result)) };
 		}
 	}
 }
