@@ -300,6 +300,7 @@ namespace Bibouroku
 		/// <param name="rtf"></param>
 		///  <param name="targetSize">変換時のサイズ</param>
 		/// <returns></returns>
+		// SelectionFontは複製してから使う（MonoのSelectionFontは文書のフォントそのものを返すので、破棄すると文書が壊れる）
 		public static Bitmap ConvertRichText2Image(string rtf, Size targetSize)
 		{
 			Bitmap image = new Bitmap(targetSize.Width, targetSize.Height);
@@ -328,7 +329,7 @@ namespace Bibouroku
 				{
 
 					rich.Select(num + count, 1);
-					Font tmpFont = rich.SelectionFont;
+					Font tmpFont = (Font)rich.SelectionFont.Clone();
 					CharacterRange[] characterRanges = {
 						 new CharacterRange(0, 1)
 				};
@@ -347,7 +348,7 @@ namespace Bibouroku
 				}
 				if (lineHeight == 0)
 				{
-					Font defaultFont = rich.SelectionFont;
+					Font defaultFont = (Font)rich.SelectionFont.Clone();
 					lineHeight = defaultFont.Height;
 					defaultFont.Dispose();
 				}
@@ -357,7 +358,7 @@ namespace Bibouroku
 
 					rich.Select(num, 1);
 					String tmpString = rich.SelectedText;
-					Font tmpFont = rich.SelectionFont;
+					Font tmpFont = (Font)rich.SelectionFont.Clone();
 					mySolidBrush.Color = rich.SelectionColor;
 					// 半角スペースが続く場合は単独でやる
 					while (num + rich.SelectedText.Length < rich.TextLength
@@ -374,7 +375,7 @@ namespace Bibouroku
 						}
 						rich.Select(num, 1);
 						tmpString = rich.SelectedText;
-						tmpFont = rich.SelectionFont;
+						tmpFont = (Font)rich.SelectionFont.Clone();
 						mySolidBrush.Color = rich.SelectionColor;
 						count++;
 					}
@@ -442,7 +443,7 @@ namespace Bibouroku
 				{
 
 					rich.Select(num + count, 1);
-					Font tmpFont = rich.SelectionFont;
+					Font tmpFont = (Font)rich.SelectionFont.Clone();
 					CharacterRange[] characterRanges = {
 						 new CharacterRange(0, 1)
 						};
@@ -470,7 +471,7 @@ namespace Bibouroku
 				}
 				if (lineHeight == 0)
 				{
-					Font defaultFont = rich.SelectionFont;
+					Font defaultFont = (Font)rich.SelectionFont.Clone();
 					lineHeight = defaultFont.Height;
 					defaultFont.Dispose();
 				}
@@ -481,7 +482,7 @@ namespace Bibouroku
 
 					rich.Select(num, 1);
 					String tmpString = rich.SelectedText;
-					Font tmpFont = rich.SelectionFont;
+					Font tmpFont = (Font)rich.SelectionFont.Clone();
 					mySolidBrush.Color = rich.SelectionColor;
 					// 半角スペースが続く場合は単独でやる
 					while (num + rich.SelectedText.Length < rich.TextLength
@@ -498,7 +499,7 @@ namespace Bibouroku
 						}
 						rich.Select(num, 1);
 						tmpString = rich.SelectedText;
-						tmpFont = rich.SelectionFont;
+						tmpFont = (Font)rich.SelectionFont.Clone();
 						mySolidBrush.Color = rich.SelectionColor;
 						count++;
 					}

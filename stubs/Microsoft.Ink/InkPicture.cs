@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Microsoft.Ink
@@ -43,6 +44,32 @@ namespace Microsoft.Ink
 	{
 		public InkMode InkMode = InkMode.InkAndGesture;
 		public DrawingAttributes DrawingAttributes = new DrawingAttributes();
+
+		/// <summary>
+		/// Mono's RichTextBox writes a character past ASCII as \' and its code in hex (\'725B), which
+		/// no reader takes back; here each is written as \uN? instead, which readers take.
+		/// </summary>
+		public new string Rtf
+		{
+			get
+			{
+				string rtf = base.Rtf;
+				StringBuilder sb = new StringBuilder();
+				int pos = 0;
+				foreach (char c in Text)
+				{
+					string escaped = "\\'" + ((int)c).ToString("X2");
+					int at = (c < 0x80 ? -1 : rtf.IndexOf(escaped, pos, StringComparison.OrdinalIgnoreCase));
+					if (at >= 0)
+					{
+						sb.Append(rtf, pos, at - pos).Append("\\u").Append((short)c).Append('?');
+						pos = at + escaped.Length;
+					}
+				}
+				return sb.Append(rtf, pos, rtf.Length - pos).ToString();
+			}
+			set { base.Rtf = value; }
+		}
 	}
 
 	public class InkPicture : PictureBox
