@@ -114,14 +114,18 @@ namespace Bibouroku.Tests
 		private readonly Process process;
 		public readonly string Url;
 
-		public CatalogServiceFixture()
+		public CatalogServiceFixture() : this(Secret)
+		{
+		}
+
+		internal CatalogServiceFixture(string secret)
 		{
 			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
 			probe.Start();
 			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 			probe.Stop();
 			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CatalogService.exe");
-			process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " " + Secret) { UseShellExecute = false, RedirectStandardOutput = true });
+			process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " " + secret) { UseShellExecute = false, RedirectStandardOutput = true });
 			process.StandardOutput.ReadLine();
 			Url = "http://127.0.0.1:" + port + "/";
 			Environment.SetEnvironmentVariable("WSE_VIA", Url);

@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Bibouroku.Tests
+{
+	/// <summary>
+	/// Jobs 1 (the refresh at start-up), 15 and 16: the shopping list and the pop-up through the
+	/// catalogue stand-in service.
+	/// </summary>
+	public class CatalogTests : TestData, IClassFixture<CatalogServiceFixture>
+	{
+		public CatalogTests(CatalogServiceFixture service)
+		{
+			Environment.SetEnvironmentVariable("WSE_VIA", service.Url);
+		}
+
+		[Fact]
+		public void SearchAgainFetchesTheNextPageAndAddedItemsAreKept()
+		{
+			AmazonDataList list = BibourokuData.AmazonDataList;
+			list.SearchAws(AmazonWebService.AmazonSearchIndex.Blended, "");
+			Assert.Equal(10, list.AmazonSearchList.Count);
+			list.SearchAws(AmazonWebService.AmazonSearchIndex.Blended, "");
+			Assert.Equal(20, list.AmazonSearchList.Count);
+
+			list.SearchAws(AmazonWebService.AmazonSearchIndex.Electronics, "USB");
+			AmazonData item = Assert.Single(list.AmazonSearchList);
+			Assert.Equal("USBメモリー 8GB", item.ItemTitle);
+			Assert.Equal(1980, item.ItemPrice);
+			list.AddAmazonShoppingList(item);
+
+			Restart();
+			AmazonData saved = Assert.Single(BibourokuData.AmazonDataList.AmazonShoppingList.Concat(Loaded()));
+			Assert.Equal("B000ELEC05", saved.ItemAsin);
+		}
+
+		private System.Collections.Generic.IEnumerable<AmazonData> Loaded()
+		{
+			foreach (string file in Directory.GetFiles(dataDir, "sp*dat.dat"))
+			{
+				AmazonData data = new AmazonData();
+				data.LoadXML(file);
+				yield return data;
+			}
+		}
+
+		[Fact]
+		public void RefreshUpdatesPricesAndRanksOfTheList()
+		{
+			AmazonData item = new AmazonData();
+			item.ItemAsin = "B000DVD003";
+			item.ItemPrice = 1;
+			BibourokuData.AmazonDataList.AddAmazonShoppingList(item);
+
+			BibourokuData.AmazonDataList.RefreshShoppingList();
+
+			Assert.Equal(3990, item.ItemPrice);
+			Assert.Equal("1180", item.ItemRank);
+			Assert.Equal("七人の侍", item.ItemTitle);
+		}
+
+		[Fact]
+		public void LookupReturnsItemsInTheOrderAsked()
+		{
+			AmazonWebService service = new AmazonWebService();
+			service.LookupByASIN(new[] { "B000TOYS01", "4774100001", "B000DVD001" });
+			Assert.Equal(new[] { "B000TOYS01", "4774100001", "B000DVD001" }, service.AmazonItems.Select(i => i.ItemAsin));
+			AmazonData book = service.AmazonItems[1];
+			Assert.Equal(2, book.ItemCustomersReviews.Count);
+			Assert.Single(book.ItemEditorialReview);
+			Assert.Equal(4.5M, book.ItemRating);
+		}
+
+		[Fact]
+		public void HistoryKeepsMovedItemsUntilDeleted()
+		{
+			AmazonData item = new AmazonData();
+			item.ItemAsin = "B000SOFT02";
+			AmazonDataList list = BibourokuData.AmazonDataList;
+			list.AddAmazonShoppingList(item);
+			list.MoveShopping2History(item);
+			Assert.Empty(list.AmazonShoppingList);
+			Assert.Equal(3, Loaded().Single().ListGroup);
+
+			list.DeleteHistory(item);
+			Assert.Empty(list.AmazonHistoryList);
+			Assert.Empty(Loaded());
+		}
+
+		[Fact]
+		public void PopUpShowsAPickedItemThatCanBeAdded()
+		{
+			ShoppingItemForm form = new ShoppingItemForm();
+			form.Show();
+			Assert.True(BibourokuData.IsAmazonCmOpen);
+			AmazonViewControl view = Field<AmazonViewControl>(form, "ItemViewControl");
+			AmazonData item = Field<AmazonData>(view, "item");
+			Assert.Contains(item.ItemBrowseNode, new[] { "パソコン・インターネット", "アート・エンタメ", "新刊", "洋画", "邦画", "アクセサリー", "パソコン・周辺機器", "PDA・電子辞書", "メモリー・ストレージ", "インターネット", "ユーティリティ", "ホビー", "エレクトロニクス" });
+
+			Call(view, "AddListLinkLabel_LinkClicked", null, null);
+
+			Assert.Same(item, Assert.Single(BibourokuData.AmazonDataList.AmazonShoppingList));
+			form.Close();
+			Assert.False(BibourokuData.IsAmazonCmOpen);
+		}
+
+		[Fact]
+		public void RefusedSignatureLeavesNoItems()
+		{
+			using (CatalogServiceFixture other = new CatalogServiceFixture("another-secret"))
+			{
+				AmazonWebService service = new AmazonWebService();
+				service.SearchByKeyword(AmazonWebService.AmazonSearchIndex.Blended, "", 1);
+				Assert.Empty(service.AmazonItems);
+			}
+		}
+
+		[Fact]
+		public void UnreachableServiceLeavesNoItemsAndThePopUpCloses()
+		{
+			Environment.SetEnvironmentVariable("WSE_VIA", "http://127.0.0.1:1/");
+			AmazonWebService service = new AmazonWebService();
+			service.LookupByASIN(new[] { "B000TOYS01" });
+			Assert.Empty(service.AmazonItems);
+
+			ShoppingItemForm form = new ShoppingItemForm();
+			form.Show();
+			Application.DoEvents();
+			Assert.False(form.Visible);
+			Assert.False(BibourokuData.IsAmazonCmOpen);
+		}
+	}
+}
