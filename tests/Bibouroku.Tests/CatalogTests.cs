@@ -18,6 +18,39 @@ namespace Bibouroku.Tests
 		}
 
 		[Fact]
+		public void StartLoadsTheNotebookInTheTrayShowsThePopUpAndExitRemovesTheIcon()
+		{
+			AddPage("起動", "", 1);
+			AmazonData item = new AmazonData();
+			item.ItemAsin = "B000ELEC03";
+			BibourokuData.AmazonDataList.AddAmazonShoppingList(item);
+			// the data file that tells where this user's data folder is
+			BibourokuData.SaveBibourokuXML();
+			try
+			{
+				BibourokuForm form = new BibourokuForm();
+				Assert.Equal(dataDir, BibourokuData.DataDir);
+				Assert.Equal(1, BibourokuData.NoteData.getPageCount());
+				Assert.True(BibourokuData.IsAmazonCmOpen);
+				NotifyIcon icon = Field<NotifyIcon>(form, "BibourokuNotifyIcon");
+				Assert.True(icon.Visible);
+				System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(form, "AwsSearchBackgroundWorker");
+				for (int i = 0; i < 100 && (worker.IsBusy || BibourokuData.AmazonDataList.AmazonShoppingList[0].ItemTitle == null); i++)
+				{
+					System.Threading.Thread.Sleep(100);
+				}
+				Assert.Equal("ワイヤレスマウス 静音", BibourokuData.AmazonDataList.AmazonShoppingList[0].ItemTitle);
+
+				Call(form, "ExitToolStripMenuItem_Click", null, EventArgs.Empty);
+				Assert.False(icon.Visible);
+			}
+			finally
+			{
+				File.Delete(Environment.UserName + DefaultConfig.BIBOUROKU_DATA_XML_FILENAME);
+			}
+		}
+
+		[Fact]
 		public void SearchAgainFetchesTheNextPageAndAddedItemsAreKept()
 		{
 			AmazonDataList list = BibourokuData.AmazonDataList;
