@@ -66,7 +66,7 @@ namespace Bibouroku.Tests
 			list.AddAmazonShoppingList(item);
 
 			Restart();
-			AmazonData saved = Assert.Single(BibourokuData.AmazonDataList.AmazonShoppingList.Concat(Loaded()));
+			AmazonData saved = Assert.Single(BibourokuData.AmazonDataList.AmazonShoppingList);
 			Assert.Equal("B000ELEC05", saved.ItemAsin);
 		}
 

@@ -171,7 +171,7 @@ namespace Bibouroku.Tests
 	/// <summary>
 	/// Draws with the mouse on an InkPicture, as the user does in pen mode.
 	/// </summary>
-	public class Pen : Microsoft.Ink.InkPicture
+	public static class Pen
 	{
 		public static void Draw(Microsoft.Ink.InkPicture picture, params Point[] points)
 		{

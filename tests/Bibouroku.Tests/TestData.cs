@@ -35,16 +35,7 @@ namespace Bibouroku.Tests
 		{
 			BibourokuData.initBibourokuData();
 			BibourokuData.DataDir = dataDir;
-			BibourokuData.LoadConfigXML();
-			BibourokuData.CategoryList.LoadXML();
-			BibourokuData.NoteData.LoadXML();
-			foreach (string file in Directory.GetFiles(dataDir, "pg*dat.dat"))
-			{
-				PageData page = new PageData();
-				page.LoadXML(file);
-				BibourokuData.NoteData.addPage(page);
-			}
-			BibourokuData.HusenList.RefreshAll();
+			BibourokuData.loadData();
 		}
 
 		/// <summary>
