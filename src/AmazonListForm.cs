@@ -248,16 +248,16 @@ namespace Bibouroku {
                     PageData page = new PageData();
                     page.AddLink(item.ItemUrl, "URL");
                     page.CategoryId = BibourokuData.DefShippingCategoryId;
-                    // The RichTextBox only produces RTF with the chosen font. It is disposed once
-                    // Rtf has been read.
-                    RichTextBox rt = new RichTextBox();
+                    // The InkEdit only produces RTF with the chosen font, in the form the note's own
+                    // boxes write. It is disposed once Rtf has been read.
+                    Microsoft.Ink.InkEdit rt = new Microsoft.Ink.InkEdit();
                     rt.Text = item.ItemTitle;
                     rt.SelectAll();
                     Font titleFont = new Font(BibourokuData.DefNoteTitleFontFamily, (float)Convert.ToDouble(BibourokuData.DefNoteTitleFontSize));
                     rt.SelectionFont = titleFont;
                     page.TitleText = rt.Rtf;
                     rt.Dispose();
-                    RichTextBox rt2 = new RichTextBox();
+                    Microsoft.Ink.InkEdit rt2 = new Microsoft.Ink.InkEdit();
                     rt2.Text = ("製造元 " + item.ItemManufacturer + "\n" +
                         "カテゴリ " + item.ItemProductGroup + "\n" +
                         "価格 " + item.ItemFormattedPrice);

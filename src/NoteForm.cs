@@ -1292,6 +1292,8 @@ namespace Bibouroku
             // 
             this.SearchToolStripTextBox.Name = "SearchToolStripTextBox";
             this.SearchToolStripTextBox.Size = new System.Drawing.Size(50, 25);
+            // 設計した幅を保つ（Mono は空の欄を文字の幅、つまり0にする）
+            this.SearchToolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(this.SearchToolStripTextBox.Width, 0);
             this.SearchToolStripTextBox.ToolTipText = "キーワード";
             this.SearchToolStripTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SearchToolStripTextBox_KeyDown);
             // 
@@ -1513,6 +1515,8 @@ namespace Bibouroku
             // Set on load and cleared in FormClosed, so other code can tell whether this window is
             // open.
             BibourokuData.IsNoteOpen = true;
+            // Mono はツールバーの行を最初のレイアウトで幅から決めるので、ボタンを隠す前の幅で並べておく
+            NoteToolStripContainer.TopToolStripPanel.PerformLayout();
 
             //描画スタイルの設定
             this.SetStyle(ControlStyles.ResizeRedraw, true);
@@ -1533,6 +1537,10 @@ namespace Bibouroku
 		{
 			if (e.KeyCode == Keys.Enter)
 			{
+				//入力された位置を反映する（一覧にない位置や数字でなければそのまま）
+				int position;
+				if (int.TryParse(bindingNavigatorPositionItem.Text, out position) && position > 0 && position <= NoteBindingNavigator.BindingSource.Count)
+					NoteBindingNavigator.BindingSource.Position = position - 1;
 				MovePage();
 			}
 		}
@@ -2119,6 +2127,8 @@ namespace Bibouroku
 			
 			//新規ページを追加する
 			NoteBindingNavigator.BindingSource.AddNew();
+			//追加したページを現在のページにする（Mono の BindingSource は位置を移さない）
+			NoteBindingNavigator.BindingSource.Position = NoteBindingNavigator.BindingSource.Count - 1;
 			// AddNewPage leaves view mode and saves, so edit mode is entered only here, after the
 			// save succeeded.
 			if(AddNewPage())
@@ -3357,6 +3367,9 @@ namespace Bibouroku
 			//フォント選択ボタンはタイプ入力モードの編集中だけ表示
             FontSelectToolStripButton.Visible = (!editMode || penMode ? false : visibleFg);              //可視かどうか
 			
+			// 表示するボタンに合わせてツールバーの幅を直す（Mono は自動では直さない）
+			NoteToolStrip.Size = NoteToolStrip.PreferredSize;
+
 			//文字入力の時は表題RichTextBoxにフォーカスを当てる
 			if(!penMode && visibleFg)
                 NoteTitleRichTextBox.Focus();

@@ -96,7 +96,7 @@ namespace Bibouroku
 		public static void MoveInBox(InkPicture inkPicture, Strokes strokes)
 		{
 			Rectangle bound = strokes.GetBoundingBox();
-			Point ppbEndPoint = new Point(inkPicture.Top, inkPicture.Left);
+			Point ppbEndPoint = new Point(0, 0);
 			ppbEndPoint.Offset(inkPicture.Width, inkPicture.Height);
 			inkPicture.Renderer.PixelToInkSpace(inkPicture.CreateGraphics(), ref ppbEndPoint);
 			if (bound.X < 0)

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Microsoft.Ink
@@ -66,9 +67,39 @@ namespace Microsoft.Ink
 						pos = at + escaped.Length;
 					}
 				}
-				return sb.Append(rtf, pos, rtf.Length - pos).ToString();
+				sb.Append(rtf, pos, rtf.Length - pos);
+				// Mono reads the \par that ends the last paragraph as one paragraph more, an empty one
+				// (the text then ends with \n); that \par is left out, so text read back stays the same.
+				if (Text.Length == 0 || Text.EndsWith("\n"))
+				{
+					Match last = Regex.Match(sb.ToString(), @"\\par(?![a-z])", RegexOptions.RightToLeft);
+					sb.Remove(last.Index, last.Length);
+				}
+				return sb.ToString();
 			}
 			set { base.Rtf = value; }
+		}
+
+		/// <summary>
+		/// Mono gives the text the control's own font and colour when it makes the control's window,
+		/// the first time or anew when the border changes; the real control keeps the text as it is.
+		/// </summary>
+		protected override void CreateHandle()
+		{
+			string rtf = Rtf;
+			base.CreateHandle();
+			Rtf = rtf;
+		}
+
+		/// <summary>
+		/// The real control takes the focus when clicked. Mono gives it only while the form holds the
+		/// focus somewhere, which it no longer does once the focused window was hidden or made anew
+		/// (as when a page is added).
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			Focus();
+			base.OnMouseDown(e);
 		}
 	}
 

@@ -141,6 +141,28 @@ namespace Bibouroku.Tests
 		}
 
 		[Fact]
+		public void MemoPageOfAnItemHoldsItsJapaneseTitle()
+		{
+			AmazonData item = new AmazonData();
+			item.ItemAsin = "4774100001";
+			item.ItemTitle = "はじめてのC#プログラミング";
+			item.ItemManufacturer = "技術評論社";
+			item.ItemProductGroup = "Book";
+			item.ItemFormattedPrice = "￥ 2,940";
+			BibourokuData.AmazonDataList.AddAmazonShoppingList(item);
+			AmazonListForm form = new AmazonListForm();
+			form.Show();
+			DataGridView grid = Field<DataGridView>(form, "AmazonShoppingListDataGridView");
+			int memo = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "PageLinkString").Index;
+
+			Call(form, "DataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(memo, 0));
+
+			PageData page = BibourokuData.NoteData.getPageByKey(item.PageKey);
+			Assert.Equal("はじめてのC#プログラミング", PlainText(page.TitleText));
+			Assert.Equal("製造元 技術評論社\nカテゴリ Book\n価格 ￥ 2,940", PlainText(page.ContentText));
+		}
+
+		[Fact]
 		public void RefusedSignatureLeavesNoItems()
 		{
 			using (CatalogServiceFixture other = new CatalogServiceFixture("another-secret"))

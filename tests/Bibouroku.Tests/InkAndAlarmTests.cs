@@ -68,8 +68,10 @@ namespace Bibouroku.Tests
 			BibourokuData.NoteData.setCurrentPage(0, 1);
 			BibourokuData.NoteData.OpenNote();
 			NoteForm note = Field<NoteForm>(BibourokuData.NoteData, "noteForm");
-			Field<ToolStripTextBox>(note, "SearchToolStripTextBox").Text = "買い物";
-			Call(note, "SearchKeyword");
+			ToolStripTextBox keyword = Field<ToolStripTextBox>(note, "SearchToolStripTextBox");
+			Assert.Equal(50, keyword.TextBox.Width);
+			keyword.Text = "買い物";
+			Call(note, "SearchToolStripButton_Click", null, EventArgs.Empty);
 			Assert.Same(found, BibourokuData.NoteData.getCurrentPage());
 		}
 

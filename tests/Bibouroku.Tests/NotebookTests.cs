@@ -47,6 +47,58 @@ namespace Bibouroku.Tests
 		}
 
 		[Fact]
+		public void FormattingIsKeptWhenThePageIsEditedAgain()
+		{
+			PageData page = AddPage("", "", 1);
+			page.PenMode = false;
+			using (Microsoft.Ink.InkEdit box = new Microsoft.Ink.InkEdit())
+			{
+				box.Text = "赤い表題";
+				box.SelectAll();
+				box.SelectionColor = Color.Red;
+				box.SelectionFont = new Font(box.Font, FontStyle.Bold);
+				page.TitleText = box.Rtf;
+			}
+			page.SaveXML();
+			BibourokuData.NoteData.OpenNote();
+			NoteForm note = Field<NoteForm>(BibourokuData.NoteData, "noteForm");
+
+			Call(note, "EditModeToolStripButton_Click", null, EventArgs.Empty);
+			Call(note, "EditModeToolStripButton_Click", null, EventArgs.Empty);
+
+			Restart();
+			using (Microsoft.Ink.InkEdit box = new Microsoft.Ink.InkEdit())
+			{
+				box.Rtf = BibourokuData.NoteData.getPageByKey(page.Key).TitleText;
+				box.Select(0, 1);
+				Assert.Equal(Color.Red.ToArgb(), box.SelectionColor.ToArgb());
+				Assert.True(box.SelectionFont.Bold);
+			}
+		}
+
+		[Fact]
+		public void SavingATypedPageAgainAddsNoEmptyLine()
+		{
+			PageData page = AddPage("表題", "本文", 1);
+			page.PenMode = false;
+			BibourokuData.NoteData.OpenNote();
+			NoteForm note = Field<NoteForm>(BibourokuData.NoteData, "noteForm");
+			string[] saved = new string[2];
+			for (int i = 0; i < saved.Length; i++)
+			{
+				BibourokuData.NoteData.MovePage(page.Key);
+				Call(note, "EditModeToolStripButton_Click", null, EventArgs.Empty);
+				Call(note, "EditModeToolStripButton_Click", null, EventArgs.Empty);
+				using (RichTextBox box = new RichTextBox())
+				{
+					box.Rtf = page.ContentText;
+					saved[i] = box.Text;
+				}
+			}
+			Assert.Equal(saved[0], saved[1]);
+		}
+
+		[Fact]
 		public void PenPageSurvivesRestart()
 		{
 			BibourokuData.NoteData.OpenNote();
@@ -64,6 +116,64 @@ namespace Bibouroku.Tests
 			ink.Load(page.ContentInk);
 			Assert.Equal(1, ink.Strokes.Count);
 			Assert.True(page.PenMode);
+		}
+
+		[Fact]
+		public void PageAddedFromATabWithPagesIsANewSavedPageOfThatTab()
+		{
+			PageData old = AddPage("一", "元のまま", 2);
+			BibourokuData.NoteData.OpenNote();
+			NoteForm note = Field<NoteForm>(BibourokuData.NoteData, "noteForm");
+			Call(note, "ChangeCategoryButton_Click", Field<object>(note, "ChangeCategoryButton2"), EventArgs.Empty);
+
+			Call(note, "AddNewPage_Click", null, EventArgs.Empty);
+
+			PageData added = BibourokuData.NoteData.getCurrentPage();
+			Assert.NotSame(old, added);
+			Assert.Equal(2, added.CategoryId);
+			Assert.True(File.Exists(dataDir + "pg" + added.Key + "dat.dat"));
+			Assert.Equal("元のまま", PlainText(old.ContentText));
+			Restart();
+			Assert.Equal(2, BibourokuData.NoteData.getPageCount());
+		}
+
+		[Fact]
+		public void TypedPositionMovesToThatPage()
+		{
+			AddPage("一", "", 1);
+			PageData second = AddPage("二", "", 1);
+			PageData third = AddPage("三", "", 1);
+			BibourokuData.NoteData.setCurrentPage(0, third.Key);
+			BibourokuData.NoteData.OpenNote();
+			NoteForm note = Field<NoteForm>(BibourokuData.NoteData, "noteForm");
+			ToolStripTextBox position = Field<ToolStripTextBox>(note, "bindingNavigatorPositionItem");
+
+			position.Text = "2";
+			Call(note, "bindingNavigatorPositionItem_KeyUp", null, new KeyEventArgs(Keys.Enter));
+			Assert.Same(second, BibourokuData.NoteData.getCurrentPage());
+
+			position.Text = "9";
+			Call(note, "bindingNavigatorPositionItem_KeyUp", null, new KeyEventArgs(Keys.Enter));
+			Assert.Same(second, BibourokuData.NoteData.getCurrentPage());
+		}
+
+		[Fact]
+		public void StrokesMovedPastTheEdgeComeBackInside()
+		{
+			Microsoft.Ink.InkPicture picture = new Microsoft.Ink.InkPicture();
+			picture.Bounds = new Rectangle(30, 100, 200, 80);
+			Pen.Draw(picture, new Point(150, 20), new Point(190, 60));
+			Point move = new Point(60, 40);
+			picture.Renderer.PixelToInkSpace(picture.CreateGraphics(), ref move);
+			picture.Ink.Strokes.Move(move.X, move.Y);
+
+			TabletPCLib.MoveInBox(picture, picture.Ink.Strokes);
+
+			Point corner = new Point(200, 80);
+			picture.Renderer.PixelToInkSpace(picture.CreateGraphics(), ref corner);
+			Rectangle bound = picture.Ink.Strokes.GetBoundingBox();
+			Assert.Equal(corner.X, bound.Right);
+			Assert.Equal(corner.Y, bound.Bottom);
 		}
 
 		[Fact]
