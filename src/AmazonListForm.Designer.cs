@@ -377,6 +377,8 @@ namespace Bibouroku {
             // 
             this.bindingNavigatorAmazonSearchTextBoxItem.Name = "bindingNavigatorAmazonSearchTextBoxItem";
             this.bindingNavigatorAmazonSearchTextBoxItem.Size = new System.Drawing.Size(100, 26);
+            // 設計した幅を保つ（Mono は隠した欄を幅0にして戻さない）
+            this.bindingNavigatorAmazonSearchTextBoxItem.TextBox.MinimumSize = new System.Drawing.Size(this.bindingNavigatorAmazonSearchTextBoxItem.Width, 0);
             this.bindingNavigatorAmazonSearchTextBoxItem.KeyDown += new System.Windows.Forms.KeyEventHandler(this.bindingNavigatorAmazonSearchItem_KeyDown);
             // 
             // bindingNavigatorAmazonSearchButtonItem

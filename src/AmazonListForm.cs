@@ -30,13 +30,15 @@ namespace Bibouroku {
             AmazonShoppingListDataGridView.AutoGenerateColumns = false;
             AmazonSearchDataGridView.AutoGenerateColumns = false;
             HistoryDataGridView.AutoGenerateColumns = false;
-            SetColumns(AmazonShoppingListDataGridView);
-            SetColumns(AmazonSearchDataGridView);
-            SetColumns(HistoryDataGridView);
-
+            // The lists are bound before the columns are added: Mono binds a column to its
+            // property only when the grid already has its data.
             SetBindingSource(BibourokuData.AmazonDataList.AmazonShoppingList, AmazonShoppingListBindingSource);
             SetBindingSource(BibourokuData.AmazonDataList.AmazonSearchList, AmazonSearchBindingSource);
             SetBindingSource(BibourokuData.AmazonDataList.AmazonHistoryList, HistoryBindingSource);
+
+            SetColumns(AmazonShoppingListDataGridView);
+            SetColumns(AmazonSearchDataGridView);
+            SetColumns(HistoryDataGridView);
 
             BibourokuData.IsAmazonListOpen = true;
             // An update started before this window opened: keep the update button disabled and let

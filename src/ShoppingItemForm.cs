@@ -35,6 +35,8 @@ namespace Bibouroku
 			// 
 			// ShoppingItemForm
 			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(490, 123);
 			this.Controls.Add(this.ItemViewControl);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;

@@ -131,6 +131,8 @@ namespace Bibouroku.Tests
 			Assert.True(BibourokuData.IsAmazonCmOpen);
 			AmazonViewControl view = Field<AmazonViewControl>(form, "ItemViewControl");
 			AmazonData item = Field<AmazonData>(view, "item");
+			LinkLabel add = Field<LinkLabel>(view, "AddListLinkLabel");
+			Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(add.RectangleToScreen(add.ClientRectangle))));
 			Assert.Contains(item.ItemBrowseNode, new[] { "パソコン・インターネット", "アート・エンタメ", "新刊", "洋画", "邦画", "アクセサリー", "パソコン・周辺機器", "PDA・電子辞書", "メモリー・ストレージ", "インターネット", "ユーティリティ", "ホビー", "エレクトロニクス" });
 
 			Call(view, "AddListLinkLabel_LinkClicked", null, null);
@@ -138,6 +140,43 @@ namespace Bibouroku.Tests
 			Assert.Same(item, Assert.Single(BibourokuData.AmazonDataList.AmazonShoppingList));
 			form.Close();
 			Assert.False(BibourokuData.IsAmazonCmOpen);
+		}
+
+		[Fact]
+		public void ShoppingListWindowShowsTheSavedItemsTitle()
+		{
+			AmazonData item = new AmazonData();
+			item.ItemAsin = "B000ELEC05";
+			item.ItemTitle = "USBメモリー 8GB";
+			BibourokuData.AmazonDataList.AddAmazonShoppingList(item);
+			AmazonListForm form = new AmazonListForm();
+			form.Show();
+			DataGridView grid = Field<DataGridView>(form, "AmazonShoppingListDataGridView");
+			int title = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "ItemTitle").Index;
+			Assert.Equal("USBメモリー 8GB", grid.Rows[0].Cells[title].FormattedValue);
+		}
+
+		[Fact]
+		public void KeywordTypedOnTheSearchTabFindsOnlyMatchingItems()
+		{
+			AmazonListForm form = new AmazonListForm();
+			form.Show();
+			Call(form, "AmazonShoppingListTabPage_Enter", null, EventArgs.Empty);
+			Call(form, "AmazonSearchTabPage_Enter", null, EventArgs.Empty);
+			ToolStripTextBox keyword = Field<ToolStripTextBox>(form, "bindingNavigatorAmazonSearchTextBoxItem");
+			Assert.Equal(100, keyword.TextBox.Width);
+			keyword.Text = "USB";
+
+			Call(form, "bindingNavigatorAmazonSearchButtonItem_Click", null, EventArgs.Empty);
+			System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(form, "SearchAwsBackgroundWorker");
+			for (int i = 0; i < 100 && worker.IsBusy; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(100);
+			}
+
+			AmazonData found = Assert.Single(BibourokuData.AmazonDataList.AmazonSearchList);
+			Assert.Equal("USBメモリー 8GB", found.ItemTitle);
 		}
 
 		[Fact]
