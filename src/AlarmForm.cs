@@ -137,7 +137,7 @@ namespace Bibouroku
 		}
 
 		/// <summary>
-		/// 表題（タイプ入力の文字、なければインクを変換した文字）
+		/// 表題（タイプ入力の文字、なければインクを変換した文字、それもなければインクを認識した文字）
 		/// </summary>
 		private static string GetTitle(PageData pageData)
 		{
@@ -149,6 +149,13 @@ namespace Bibouroku
 					rich.Rtf = pageData.TitleText;
 					title = rich.Text.Trim();
 				}
+			}
+			// 表題の文字も変換済みの文字もなければ、標準の検索と同じく表題のインクを認識エンジンで文字にする
+			if (title.Length == 0 && string.IsNullOrEmpty(pageData.TitleConvertedText) && pageData.TitleInk != null)
+			{
+				Microsoft.Ink.Ink ink = new Microsoft.Ink.Ink();
+				ink.Load(pageData.TitleInk);
+				return TabletPCLib.InkToText(ink);
 			}
 			return (title.Length > 0 ? title : pageData.TitleConvertedText);
 		}

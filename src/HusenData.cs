@@ -134,7 +134,9 @@ namespace Bibouroku
 		public void CloseHusen(){
 			// Close is called only when the note is open, because husenForm is unset until the
 			// first OpenHusen.
+			// The flag is cleared first, so the form's FormClosed sees the note already closed.
 			if(husenOpen){
+				husenOpen = false;
 				husenForm.Close();
 			}
 			husenOpen = false;

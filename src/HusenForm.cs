@@ -127,6 +127,9 @@ namespace Bibouroku
 			this.Text = "付箋";
 			this.Load += new System.EventHandler(this.HusenForm_Load);
 			this.ResizeEnd += new System.EventHandler(this.HusenForm_ResizeEnd);
+			this.Move += new System.EventHandler(this.HusenForm_MoveOrResize);
+			this.Resize += new System.EventHandler(this.HusenForm_MoveOrResize);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.HusenForm_FormClosed);
 			this.HusenContextMenuStrip.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
@@ -239,6 +242,33 @@ namespace Bibouroku
 			HusenData.HusenSize = ClientSize;
 			HusenData.HusenPoint.AddPoint(Location);
 			HusenData.SaveHusenInfo();
+		}
+
+		/// <summary>
+		/// 枠で動かした・大きさを変えたときの処理（Mono は ResizeEnd を起こさないので、開いている付箋の
+		/// 位置か大きさが保存したものと変わったら保存する）
+		/// </summary>
+		private void HusenForm_MoveOrResize(object sender, EventArgs e)
+		{
+			HusenData husenData = this.HusenData;
+			if (husenData != null && husenData.HusenOpen && husenData.HusenBorder && !dragging
+				&& (ClientSize != husenData.HusenSize || Location != husenData.HusenPoint.GetPoint()))
+			{
+				HusenForm_ResizeEnd(sender, e);
+			}
+		}
+
+		/// <summary>
+		/// 枠の×で閉じたときも、メニューの「付箋を閉じる」と同じく閉じた付箋として保存する
+		/// </summary>
+		private void HusenForm_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			HusenData husenData = this.HusenData;
+			if (e.CloseReason == CloseReason.UserClosing && husenData != null && husenData.HusenOpen)
+			{
+				husenData.CloseHusen();
+				husenData.SaveHusenInfo();
+			}
 		}
 
 		/// <summary>

@@ -1863,6 +1863,7 @@ namespace Bibouroku
 				//付箋情報を取得
 				HusenData hData = BibourokuData.HusenList.GetHusen(BibourokuData.NoteData.getCurrentPage().Key);
 				hData.OpenHusen();
+				hData.SaveHusenInfo();
 			}
 			//付箋がなければ新規作成して表示する
 			else

@@ -118,6 +118,24 @@ namespace Bibouroku.Tests
 		}
 
 		[Fact]
+		public void AlarmWindowNamesAPenPageByItsRecognisedTitle()
+		{
+			TabletPCLib.SetTabletPcStatus();
+			DateTime now = DateTime.Now;
+			PageData due = AddPage("", "", 1);
+			due.TitleInk = WriteHll().Save();
+			due.FixDate = now.Date.AddHours(now.Hour).AddMinutes(now.Minute);
+			due.Alarm = PageData.AlarmKind.Once;
+
+			AlarmForm alarm = new AlarmForm();
+			alarm.SetAlarmData();
+			alarm.ShowMessage();
+
+			ListViewItem item = Assert.Single(Field<ListView>(alarm, "AlarmListView").Items.Cast<ListViewItem>());
+			Assert.Equal("HLL", item.Text);
+		}
+
+		[Fact]
 		public void AlarmWindowStaysHiddenWhenNothingIsDue()
 		{
 			AddPage("ほか", "", 1);

@@ -187,6 +187,53 @@ namespace Bibouroku.Tests
 		}
 
 		[Fact]
+		public void StickyNoteClosedAndShownAgainIsOpenAfterRestart()
+		{
+			PageData page = AddPage("付箋", "", 1);
+			NoteForm note = OpenNote();
+			Call(note, "ShowHusenToolStripButton_Click", null, EventArgs.Empty);
+			HusenForm husen = Application.OpenForms.OfType<HusenForm>().Single();
+			Field<ToolStripMenuItem>(husen, "CloseToolStripMenuItem").PerformClick();
+
+			Call(note, "ShowHusenToolStripButton_Click", null, EventArgs.Empty);
+
+			Restart();
+			Assert.True(BibourokuData.HusenList.GetHusen(page.Key).HusenOpen);
+		}
+
+		[Fact]
+		public void StickyNoteClosedByItsWindowIsSavedClosedAndShowsAgain()
+		{
+			PageData page = AddPage("付箋", "", 1);
+			NoteForm note = OpenNote();
+			Call(note, "ShowHusenToolStripButton_Click", null, EventArgs.Empty);
+
+			Application.OpenForms.OfType<HusenForm>().Single().Close();
+
+			Assert.False(BibourokuData.HusenList.GetHusen(page.Key).HusenOpen);
+			Call(note, "ShowHusenToolStripButton_Click", null, EventArgs.Empty);
+			Assert.True(Application.OpenForms.OfType<HusenForm>().Single().Visible);
+			Restart();
+			Assert.True(BibourokuData.HusenList.GetHusen(page.Key).HusenOpen);
+		}
+
+		[Fact]
+		public void StickyNoteResizedByItsFrameKeepsItsSizeAfterRestart()
+		{
+			PageData page = AddPage("付箋", "", 1);
+			HusenData data = new HusenData(page.Key);
+			data.HusenBorder = true;
+			BibourokuData.HusenList.AddHusen(data);
+			data.OpenHusen();
+			HusenForm husen = Field<HusenForm>(data, "husenForm");
+
+			husen.ClientSize = new Size(240, 96);
+
+			Restart();
+			Assert.Equal(new Size(240, 96), BibourokuData.HusenList.GetHusen(page.Key).HusenSize);
+		}
+
+		[Fact]
 		public void StickyNoteMenuDeletesTheNote()
 		{
 			PageData page = AddPage("付箋", "", 1);
