@@ -1943,6 +1943,8 @@ namespace Bibouroku
 			//
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			// 拡大した中身（下の二つのボタン）が収まる大きさにする（Mono は縦の大きさを中身ほど広げない）
+			this.AutoSize = true;
 			this.ClientSize = new System.Drawing.Size(475, 329);
 			this.ControlBox = false;
 			this.Controls.Add(this.ExitButton);

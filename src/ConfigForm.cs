@@ -24,6 +24,10 @@ namespace Bibouroku
 		{
 			InitializeComponent();
 
+			//右寄せの数値を上下ボタンの下に隠さない（Mono は入力欄を上下ボタンの幅まで広げるので、ボタンを先に並べる）
+			HusenGridSizeNumericUpDown.Controls[0].SendToBack();
+			CmBetweenNumericUpDown.Controls[0].SendToBack();
+
 			//レイアウト用コンボボックス初期化
 			string[] strLayoutArray = {"中央に表示","並べて表示","拡大表示","フィット表示"};
 			imageLayoutTable = new Hashtable();
