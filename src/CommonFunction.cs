@@ -361,7 +361,7 @@ namespace Bibouroku
 					Font tmpFont = (Font)rich.SelectionFont.Clone();
 					mySolidBrush.Color = rich.SelectionColor;
 					// 半角スペースが続く場合は単独でやる
-					while (num + rich.SelectedText.Length < rich.TextLength
+					while (count + 1 < lines[line_count].Length
 							&& (rich.SelectedText.Equals(" ") || rich.SelectedText.Equals("　")))
 					{
 						num++;
@@ -485,7 +485,7 @@ namespace Bibouroku
 					Font tmpFont = (Font)rich.SelectionFont.Clone();
 					mySolidBrush.Color = rich.SelectionColor;
 					// 半角スペースが続く場合は単独でやる
-					while (num + rich.SelectedText.Length < rich.TextLength
+					while (count + 1 < lines[line_count].Length
 							&& (rich.SelectedText.Equals(" ") || rich.SelectedText.Equals("　")))
 					{
 						num++;

@@ -180,12 +180,12 @@ namespace Bibouroku.Tests
 		}
 
 		[Fact]
-		public void MemoPageOfAnItemHoldsItsJapaneseTitle()
+		public void MemoPageOfAnItemWithoutAMakerHoldsItsJapaneseTitle()
 		{
 			AmazonData item = new AmazonData();
 			item.ItemAsin = "4774100001";
 			item.ItemTitle = "はじめてのC#プログラミング";
-			item.ItemManufacturer = "技術評論社";
+			// no maker: its line ends in a space
 			item.ItemProductGroup = "Book";
 			item.ItemFormattedPrice = "￥ 2,940";
 			BibourokuData.AmazonDataList.AddAmazonShoppingList(item);
@@ -198,7 +198,7 @@ namespace Bibouroku.Tests
 
 			PageData page = BibourokuData.NoteData.getPageByKey(item.PageKey);
 			Assert.Equal("はじめてのC#プログラミング", PlainText(page.TitleText));
-			Assert.Equal("製造元 技術評論社\nカテゴリ Book\n価格 ￥ 2,940", PlainText(page.ContentText));
+			Assert.Equal("製造元 \nカテゴリ Book\n価格 ￥ 2,940", PlainText(page.ContentText));
 		}
 
 		[Fact]

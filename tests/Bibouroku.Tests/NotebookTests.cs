@@ -47,6 +47,29 @@ namespace Bibouroku.Tests
 		}
 
 		[Fact]
+		public void TypedLinesEndingInASpaceAreSavedAndDrawn()
+		{
+			BibourokuData.NoteData.OpenNote();
+			NoteForm note = Field<NoteForm>(BibourokuData.NoteData, "noteForm");
+			Call(note, "AddNewPage_Click", null, EventArgs.Empty);
+			Field<RichTextBox>(note, "NoteTitleRichTextBox").Text = "hello ";
+			Field<RichTextBox>(note, "NoteContentRichTextBox").Text = "abc \ndef";
+			Call(note, "EditModeToolStripButton_Click", null, EventArgs.Empty);
+			note.Close();
+
+			Restart();
+
+			PageData page = (PageData)BibourokuData.NoteData.GetAllPageData().Current;
+			using (RichTextBox box = new RichTextBox())
+			{
+				box.Rtf = page.TitleText;
+				Assert.Equal("hello ", box.Text.TrimEnd('\n'));
+			}
+			Assert.Equal("abc \ndef", PlainText(page.ContentText));
+			Assert.NotNull(CommonFunction.ConvertRichText2Image(page.ContentText, page.TypeContentSize));
+		}
+
+		[Fact]
 		public void FormattingIsKeptWhenThePageIsEditedAgain()
 		{
 			PageData page = AddPage("", "", 1);
