@@ -1515,8 +1515,11 @@ namespace Bibouroku
             // Set on load and cleared in FormClosed, so other code can tell whether this window is
             // open.
             BibourokuData.IsNoteOpen = true;
-            // Mono はツールバーの行を最初のレイアウトで幅から決めるので、ボタンを隠す前の幅で並べておく
+            // Mono はツールバーの行を最初のレイアウトで幅から決めるので、ナビゲーターを行いっぱいにして標準ツールバーと別の行に並べておく
+            NoteBindingNavigator.Stretch = true;
             NoteToolStripContainer.TopToolStripPanel.PerformLayout();
+            NoteBindingNavigator.Stretch = false;
+            NoteBindingNavigator.Width = NoteBindingNavigator.PreferredSize.Width;
 
             //描画スタイルの設定
             this.SetStyle(ControlStyles.ResizeRedraw, true);
@@ -3276,6 +3279,10 @@ namespace Bibouroku
             BasicToolBarToolStripMenuItem.Checked = noteData.BasicToolBar;
             NoteBindingNavigator.Visible = noteData.NavigateToolBar;
             NavigateToolBarToolStripMenuItem.Checked = noteData.NavigateToolBar;
+            // 隠したツールバーの行は詰め、パネルは表示するツールバーの行の高さにする（Mono は隠したツールバーも行に数え、パネルの高さをツールバーの幅から決める）
+            NoteToolStrip.Height = (noteData.BasicToolBar || editMode ? 25 : 0);
+            NoteBindingNavigator.Height = (noteData.NavigateToolBar ? 25 : 0);
+            NoteToolStripContainer.TopToolStripPanel.MinimumSize = new Size(0, NoteToolStrip.Height + NoteBindingNavigator.Height);
 
 			//表示するページがあるかどうか
             bool visibleFg = (NoteBindingNavigator.BindingSource != null && NoteBindingNavigator.BindingSource.Count > 0 ? true : false);
