@@ -234,7 +234,7 @@ namespace Bibouroku {
             string propName = column.DataPropertyName;
 
             if (propName.Equals("ItemTitle")) {
-                System.Diagnostics.Process.Start(item.ItemUrl);
+                CommonFunction.OpenPath(item.ItemUrl);
             }
             if (propName.Equals("PageLinkString")) {
                 // "読む" means a page is already linked through PageKey. Any other text creates a

@@ -66,7 +66,7 @@ namespace Bibouroku
 
         private void GoAmazon(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(this.item.ItemUrl);
+            CommonFunction.OpenPath(this.item.ItemUrl);
         }
 
         public void GoNextPage()

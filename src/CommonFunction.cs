@@ -185,7 +185,7 @@ namespace Bibouroku
 				{
 					foreach (string path in keyCol)
 					{
-						System.Diagnostics.Process.Start(path);
+						OpenPath(path);
 						//一つしかないので数ループで終わるだろう怠惰なプログラム
 					}
 				}
@@ -201,6 +201,17 @@ namespace Bibouroku
 				linkListForm.TopMost = ownerForm.TopMost;
 				ownerForm.AddOwnedForm(linkListForm);
 			}
+		}
+		/// <summary>
+		/// ファイルやURLを関連付けられたプログラムで開く（Unix ではデスクトップの xdg-open に渡す）
+		/// </summary>
+		/// <param name="path"></param>
+		public static void OpenPath(string path)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
+			else
+				System.Diagnostics.Process.Start(path);
 		}
 		/// <summary>
 		/// フォームのフェードアウット

@@ -1169,7 +1169,7 @@ namespace Bibouroku
 		private void LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			LinkLabel link = (LinkLabel)sender;
-			System.Diagnostics.Process.Start(link.Text);
+			CommonFunction.OpenPath(link.Text);
 		}
 
 		/// <summary>

@@ -131,7 +131,7 @@ namespace Bibouroku
 			}
 			try
 			{
-				System.Diagnostics.Process.Start(LinkListView.SelectedItems[0].Text);
+				CommonFunction.OpenPath(LinkListView.SelectedItems[0].Text);
 			}
 			catch (Exception)
 			{

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -139,6 +140,31 @@ namespace Bibouroku.Tests
 
 			Restart();
 			Assert.Equal(new[] { "/tmp/b.txt" }, BibourokuData.NoteData.getPageByKey(page.Key).Link.Keys);
+		}
+
+		[Fact]
+		public void TheOneLinkIsHandedToTheDesktopOpener()
+		{
+			PageData page = AddPage("一", "", 1);
+			page.AddLink("/tmp/メモ 1.txt", "File");
+			string opened = dataDir + "opened.txt";
+			File.WriteAllText(dataDir + "xdg-open", "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+			Process.Start("chmod", "+x " + dataDir + "xdg-open").WaitForExit();
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", dataDir + ":" + path);
+			try
+			{
+				CommonFunction.OpenLinkFile(OpenNote(), page);
+				for (int i = 0; i < 50 && !(File.Exists(opened) && new FileInfo(opened).Length > 0); i++)
+				{
+					System.Threading.Thread.Sleep(100);
+				}
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+			Assert.Equal("/tmp/メモ 1.txt\n", File.ReadAllText(opened));
 		}
 
 		[Fact]
