@@ -34,26 +34,9 @@ namespace Bibouroku.Tests
 			BibourokuData.NoteData.OpenNote();
 			NoteForm note = Field<NoteForm>(BibourokuData.NoteData, "noteForm");
 			Call(note, "AddNewPage_Click", null, EventArgs.Empty);
-			Field<RichTextBox>(note, "NoteTitleRichTextBox").Text = "表題";
-			Field<RichTextBox>(note, "NoteContentRichTextBox").Text = "本文です";
-			Call(note, "EditModeToolStripButton_Click", null, EventArgs.Empty);
-			note.Close();
-
-			Restart();
-
-			PageData page = (PageData)BibourokuData.NoteData.GetAllPageData().Current;
-			Assert.Equal("表題", PlainText(page.TitleText));
-			Assert.Equal("本文です", PlainText(page.ContentText));
-		}
-
-		[Fact]
-		public void TypedLinesEndingInASpaceAreSavedAndDrawn()
-		{
-			BibourokuData.NoteData.OpenNote();
-			NoteForm note = Field<NoteForm>(BibourokuData.NoteData, "noteForm");
-			Call(note, "AddNewPage_Click", null, EventArgs.Empty);
-			Field<RichTextBox>(note, "NoteTitleRichTextBox").Text = "hello ";
-			Field<RichTextBox>(note, "NoteContentRichTextBox").Text = "abc \ndef";
+			// lines ending in a space
+			Field<RichTextBox>(note, "NoteTitleRichTextBox").Text = "表題 ";
+			Field<RichTextBox>(note, "NoteContentRichTextBox").Text = "本文です \n二行目";
 			Call(note, "EditModeToolStripButton_Click", null, EventArgs.Empty);
 			note.Close();
 
@@ -63,9 +46,9 @@ namespace Bibouroku.Tests
 			using (RichTextBox box = new RichTextBox())
 			{
 				box.Rtf = page.TitleText;
-				Assert.Equal("hello ", box.Text.TrimEnd('\n'));
+				Assert.Equal("表題 ", box.Text.TrimEnd('\n'));
 			}
-			Assert.Equal("abc \ndef", PlainText(page.ContentText));
+			Assert.Equal("本文です \n二行目", PlainText(page.ContentText));
 			Assert.NotNull(CommonFunction.ConvertRichText2Image(page.ContentText, page.TypeContentSize));
 		}
 
