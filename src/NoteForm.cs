@@ -1519,6 +1519,7 @@ namespace Bibouroku
             NoteBindingNavigator.Stretch = true;
             NoteToolStripContainer.TopToolStripPanel.PerformLayout();
             NoteBindingNavigator.Stretch = false;
+            // 幅もここで戻す（幅と位置が一度に変わると Mono は画面上のナビゲーターを元の位置に残す）
             NoteBindingNavigator.Width = NoteBindingNavigator.PreferredSize.Width;
 
             //描画スタイルの設定
