@@ -1292,8 +1292,9 @@ namespace Bibouroku
             // 
             this.SearchToolStripTextBox.Name = "SearchToolStripTextBox";
             this.SearchToolStripTextBox.Size = new System.Drawing.Size(50, 25);
-            // 設計した幅を保つ（Mono は空の欄を文字の幅、つまり0にする）
+            // 設計した幅を保つ（Mono は欄の幅を文字の幅にする。空なら0、長い文字なら広げる）
             this.SearchToolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(this.SearchToolStripTextBox.Width, 0);
+            this.SearchToolStripTextBox.TextBox.MaximumSize = this.SearchToolStripTextBox.TextBox.MinimumSize;
             this.SearchToolStripTextBox.ToolTipText = "キーワード";
             this.SearchToolStripTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SearchToolStripTextBox_KeyDown);
             // 
@@ -1546,6 +1547,8 @@ namespace Bibouroku
 				if (int.TryParse(bindingNavigatorPositionItem.Text, out position) && position > 0 && position <= NoteBindingNavigator.BindingSource.Count)
 					NoteBindingNavigator.BindingSource.Position = position - 1;
 				MovePage();
+				//入力欄には現在の位置を表示し直す
+				bindingNavigatorPositionItem.Text = (NoteBindingNavigator.BindingSource.Position + 1).ToString();
 			}
 		}
 
@@ -3160,6 +3163,7 @@ namespace Bibouroku
 			}
 			//新規ページ登録できた場合、分類を変更する
 			noteData.getCurrentPage().CategoryId = (selectTab == 0 ? 1 : selectTab); //選択した分類にする・全て分類表示の場合は分類１を選択する
+			noteData.getCurrentPage().PenMode = penMode;	//表示中の入力モードにする
 			ChangeEditMode(false);		//閲覧モードへ移行する
 			RewriteNote(noteData.getCurrentPage());	//再描画
 			// The save comes after the redraw, so it writes the blank page that is now loaded.

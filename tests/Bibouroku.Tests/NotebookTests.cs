@@ -31,6 +31,8 @@ namespace Bibouroku.Tests
 		[Fact]
 		public void TypedPageSurvivesRestart()
 		{
+			// the window shows a typed page when the new one is added
+			AddPage("", "", 1).PenMode = false;
 			BibourokuData.NoteData.OpenNote();
 			NoteForm note = Field<NoteForm>(BibourokuData.NoteData, "noteForm");
 			Call(note, "AddNewPage_Click", null, EventArgs.Empty);
@@ -42,7 +44,10 @@ namespace Bibouroku.Tests
 
 			Restart();
 
-			PageData page = (PageData)BibourokuData.NoteData.GetAllPageData().Current;
+			BindingSource pages = BibourokuData.NoteData.GetAllPageData();
+			pages.MoveLast();
+			PageData page = (PageData)pages.Current;
+			Assert.False(page.PenMode);
 			using (RichTextBox box = new RichTextBox())
 			{
 				box.Rtf = page.TitleText;
