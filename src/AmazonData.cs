@@ -385,7 +385,7 @@ namespace Bibouroku
 								ItemBrowseNode = reader.ReadString();
 								break;
 							case "ItemRating":
-								ItemRating = System.Convert.ToDecimal ( reader.ReadString() );
+								ItemRating = XmlConvert.ToDecimal ( reader.ReadString() );
 								break;
 							case "ItemEditorialReview":
 								AmazonReview review = new AmazonReview();
@@ -400,7 +400,7 @@ namespace Bibouroku
 							case "ItemCustomersReviews":
 								AmazonReview reviewCustomer = new AmazonReview();
 								reader.MoveToAttribute ( "Rating" );
-								reviewCustomer.Rating = System.Convert.ToDecimal(reader.Value);
+								reviewCustomer.Rating = XmlConvert.ToDecimal(reader.Value);
 								reader.MoveToAttribute ( "Summary" );
 								reviewCustomer.Summary = reader.Value;
 								reader.MoveToAttribute ( "Contents" );

@@ -153,39 +153,44 @@ namespace Bibouroku
 		/// </summary>
 		public void RefreshShoppingList()
 		{
-			// Stops overlapping refreshes. If the lookup throws, the flag stays set and later
-			// refreshes do nothing.
+			// Stops overlapping refreshes. The flag is cleared even when saving an item throws.
 			if (updatingFlg)
 			{
 				return;
 			}
 			updatingFlg = true;
 
-			string[] asins = new string[amazonShoppingList.Count];
-			int i = 0;
-			foreach (AmazonData data in AmazonShoppingList)
+			try
 			{
-				asins[i] = data.ItemAsin;
-				i++;
-			}
-
-			AmazonWebService amazonWebService = new AmazonWebService();
-			amazonWebService.LookupByASIN(asins);
-			
-			List<AmazonData> newItems = amazonWebService.AmazonItems;
-
-			foreach ( AmazonData data in newItems )
-			{
-				// Several saved entries can share one ASIN, so every match is updated.
-				List<AmazonData> updateItems = GetAmazonShoppingListItemByAsin(data.ItemAsin);
-				
-				foreach ( AmazonData item in updateItems )
+				string[] asins = new string[amazonShoppingList.Count];
+				int i = 0;
+				foreach (AmazonData data in AmazonShoppingList)
 				{
-					item.SetAwsData(data);
-					item.SaveXML();
+					asins[i] = data.ItemAsin;
+					i++;
+				}
+
+				AmazonWebService amazonWebService = new AmazonWebService();
+				amazonWebService.LookupByASIN(asins);
+				
+				List<AmazonData> newItems = amazonWebService.AmazonItems;
+
+				foreach ( AmazonData data in newItems )
+				{
+					// Several saved entries can share one ASIN, so every match is updated.
+					List<AmazonData> updateItems = GetAmazonShoppingListItemByAsin(data.ItemAsin);
+					
+					foreach ( AmazonData item in updateItems )
+					{
+						item.SetAwsData(data);
+						item.SaveXML();
+					}
 				}
 			}
-			updatingFlg = false;
+			finally
+			{
+				updatingFlg = false;
+			}
 		}
 		/// <summary>
 		///  AWSでキーワード検索する

@@ -190,16 +190,17 @@ namespace Bibouroku {
             SearchAmazon();
         }
         private void SearchAmazon() {
-            // Returns while a search is flagged as running, so only one search is started at a
-            // time.
-            if (BibourokuData.AmazonDataList.SearchingFlg) {
+            // Returns while a search is flagged as running or its worker is still starting, so only
+            // one search is started at a time.
+            if (BibourokuData.AmazonDataList.SearchingFlg || SearchAwsBackgroundWorker.IsBusy) {
                 return;
             }
             toolStripProgressBar.Visible = true;
             // Stays disabled until the watcher finishes, which stops Enter from starting another
             // search.
             bindingNavigatorAmazonSearchTextBoxItem.Enabled = false;
-            SearchAwsBackgroundWorker.RunWorkerAsync();
+            // キーワードはUIスレッドで読んで渡す
+            SearchAwsBackgroundWorker.RunWorkerAsync(bindingNavigatorAmazonSearchTextBoxItem.Text);
         }
         private void UpdateDataToolStripButton_Click(object sender, EventArgs e) {
             if (BibourokuData.AmazonDataList.UpdatingFlg) {
@@ -259,6 +260,7 @@ namespace Bibouroku {
                     rt.SelectionFont = titleFont;
                     page.TitleText = rt.Rtf;
                     rt.Dispose();
+                    titleFont.Dispose();
                     Microsoft.Ink.InkEdit rt2 = new Microsoft.Ink.InkEdit();
                     rt2.Text = ("製造元 " + item.ItemManufacturer + "\n" +
                         "カテゴリ " + item.ItemProductGroup + "\n" +
@@ -268,8 +270,10 @@ namespace Bibouroku {
                     rt2.SelectionFont = contentFont;
                     page.ContentText = rt2.Rtf;
                     rt2.Dispose();
+                    contentFont.Dispose();
                     // The order is add, store the key, save, then open. The new page opens in edit
-                    // mode with the pen off. If it cannot be shown, the page is removed again.
+                    // mode with the pen off. If it cannot be shown, the page and the item's key to it
+                    // are removed again.
                     if (BibourokuData.NoteData.addPage(page)) {
                         item.PageKey = page.Key;
                         item.SaveXML();
@@ -278,6 +282,8 @@ namespace Bibouroku {
                             BibourokuData.NoteData.ChangePenMode(false);
                         } else {
                             BibourokuData.NoteData.deletePage(page.Key);
+                            item.PageKey = 0;
+                            item.SaveXML();
                         }
                     }
                 }
@@ -404,7 +410,7 @@ namespace Bibouroku {
         private void SearchAwsBackgroundWorker_DoWork(object sender, DoWorkEventArgs e) {
             BibourokuData.AmazonDataList.SearchAws(
                 (AmazonWebService.AmazonSearchIndex)selectedSearchIndex,
-                bindingNavigatorAmazonSearchTextBoxItem.Text);
+                (string)e.Argument);
         }
         private void SearchAwsBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             // Search and update completion never re-enable controls themselves; the watcher does

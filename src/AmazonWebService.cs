@@ -707,7 +707,7 @@ namespace Bibouroku
             StuffedAnimals = 13321741,
             ActionFigures = 13321821,//アクションフィギュア
             CardsandBoardGames = 13321791,//カード＆ボードゲーム
-            SportsOutdoorPlay = 1332181,//アウトドア・スポーツ系
+            SportsOutdoorPlay = 13321811,//アウトドア・スポーツ系
             TradingCards = 13321801,//トレーディングカード系
             Puzzles = 13321721,//パズル
             PartyGoods = 13321771,//お祭りグッズ

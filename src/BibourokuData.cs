@@ -634,7 +634,7 @@ namespace Bibouroku
 
                             #region husenOpacity
                             case "husenOpacity":
-                                husenOpacity = Convert.ToDouble(xtr.ReadString());
+                                husenOpacity = XmlConvert.ToDouble(xtr.ReadString());
                                 break;
                             #endregion
 
@@ -682,13 +682,27 @@ namespace Bibouroku
 
                             #region defNoteTitleFontFamily
                             case "defNoteTitleFontFamily":
-                                defNoteTitleFontFamily = new FontFamily(xtr.ReadString());
+                                // インストールされていないフォントは既定のままにする
+                                try
+                                {
+                                    defNoteTitleFontFamily = new FontFamily(xtr.ReadString());
+                                }
+                                catch (ArgumentException)
+                                {
+                                }
                                 break;
                             #endregion
 
                             #region defNoteContentFontFamily
                             case "defNoteContentFontFamily":
-                                defNoteContentFontFamily = new FontFamily(xtr.ReadString());
+                                // インストールされていないフォントは既定のままにする
+                                try
+                                {
+                                    defNoteContentFontFamily = new FontFamily(xtr.ReadString());
+                                }
+                                catch (ArgumentException)
+                                {
+                                }
                                 break;
                             #endregion
 

@@ -59,14 +59,21 @@ namespace Bibouroku
 			FileStream fsEncA = new FileStream(filenameEncA,
 				FileMode.Create,
 				FileAccess.Write);
-			ICryptoTransform desCrypToA = desCryptoProvider.CreateEncryptor();
-			CryptoStream csEncA = new CryptoStream(fsEncA,
-				desCrypToA,
-				CryptoStreamMode.Write);
+			// 書き込みに失敗してもファイルを閉じる
+			try
+			{
+				ICryptoTransform desCrypToA = desCryptoProvider.CreateEncryptor();
+				CryptoStream csEncA = new CryptoStream(fsEncA,
+					desCrypToA,
+					CryptoStreamMode.Write);
 
-			csEncA.Write(bytesIn, 0, bytesIn.Length);
-			csEncA.Close();
-			fsEncA.Close();
+				csEncA.Write(bytesIn, 0, bytesIn.Length);
+				csEncA.Close();
+			}
+			finally
+			{
+				fsEncA.Close();
+			}
 		}
 		/// <summary>
 		/// ファイルを復号化します
@@ -81,22 +88,29 @@ namespace Bibouroku
 			desCryptoProvider.IV = bytesKey;
 
 			FileStream fsDecA = new FileStream(filename, FileMode.Open, FileAccess.Read);
-			ICryptoTransform desCrypToA = desCryptoProvider.CreateDecryptor();
-			CryptoStream csDecA = new CryptoStream(fsDecA, desCrypToA, CryptoStreamMode.Read);
+			// 読み込みに失敗してもファイルを閉じる
+			try
+			{
+				ICryptoTransform desCrypToA = desCryptoProvider.CreateDecryptor();
+				CryptoStream csDecA = new CryptoStream(fsDecA, desCrypToA, CryptoStreamMode.Read);
 
-			MemoryStream msDecA = new MemoryStream();
-			StreamWriter swDecA = new StreamWriter(msDecA, Encoding.UTF8);
-			StreamReader srDecA = new StreamReader(csDecA, Encoding.UTF8);
+				MemoryStream msDecA = new MemoryStream();
+				StreamWriter swDecA = new StreamWriter(msDecA, Encoding.UTF8);
+				StreamReader srDecA = new StreamReader(csDecA, Encoding.UTF8);
 
-			swDecA.Write(srDecA.ReadToEnd());
-			swDecA.Flush();
-			retVal = msDecA.ToArray();
+				swDecA.Write(srDecA.ReadToEnd());
+				swDecA.Flush();
+				retVal = msDecA.ToArray();
 
-			msDecA.Close();
-			srDecA.Close();
-			swDecA.Close();
-			csDecA.Close();
-			fsDecA.Close();
+				msDecA.Close();
+				srDecA.Close();
+				swDecA.Close();
+				csDecA.Close();
+			}
+			finally
+			{
+				fsDecA.Close();
+			}
 
 			return retVal;
 		}
@@ -350,6 +364,7 @@ namespace Bibouroku
 					Region[] stringRegions1 = gra.MeasureCharacterRanges(lines[line_count].Substring(count, 1),
 						tmpFont, layoutRectangle, stringFormat);
 					RectangleF measureRect1 = stringRegions1[0].GetBounds(gra);
+					stringRegions1[0].Dispose();
 					if (lineHeight < measureRect1.Height)
 					{
 						lineHeight = (int)measureRect1.Height;
@@ -399,6 +414,7 @@ namespace Bibouroku
 					Region[] stringRegions1 = gra.MeasureCharacterRanges(tmpString,
 						tmpFont, layoutRectangle, stringFormat);
 					RectangleF measureRect1 = stringRegions1[0].GetBounds(gra);
+					stringRegions1[0].Dispose();
 					SizeF size = gra.MeasureString(tmpString, tmpFont);
 					float plusHeight =tmpFont.GetHeight(gra);
 					int descent = (int)plusHeight;
@@ -415,6 +431,8 @@ namespace Bibouroku
 				py += lineHeight;
 			}
 			gra.Dispose();
+			mySolidBrush.Dispose();
+			rich.Dispose();
 			return image;
 		}
 		/// <summary>
@@ -464,6 +482,7 @@ namespace Bibouroku
 					Region[] stringRegions1 = gra.MeasureCharacterRanges(lines[line_count].Substring(count, 1),
 						tmpFont, new RectangleF(0, 0, width>100?width:100, py > 100 ? py : 100), stringFormat);
 					RectangleF measureRect1 = stringRegions1[0].GetBounds(gra);
+					stringRegions1[0].Dispose();
 					if (lineHeight < measureRect1.Height)
 					{
 						lineHeight = (int)measureRect1.Height;
@@ -523,6 +542,7 @@ namespace Bibouroku
 					Region[] stringRegions1 = gra.MeasureCharacterRanges(tmpString,
 						tmpFont, new RectangleF(0, 0, width, py + lineHeight), stringFormat);
 					RectangleF measureRect1 = stringRegions1[0].GetBounds(gra);
+					stringRegions1[0].Dispose();
 
 					SizeF measureString1 = gra.MeasureString(tmpString, tmpFont);
 					if (width < (px + measureString1.Width))
@@ -538,6 +558,9 @@ namespace Bibouroku
 				py += lineHeight;
 			}
 			gra.Dispose();
+			bitmap.Dispose();
+			mySolidBrush.Dispose();
+			rich.Dispose();
 			
 			return new Size(width+10, height+10);
 		}

@@ -592,10 +592,10 @@ namespace Bibouroku
 					return;
 				}
 
+				Stream myStream = null;
 				try
 				{
 					//ファイルをオープンする
-					Stream myStream;
 					if ((myStream = ImageFileOpenFileDialog.OpenFile()) != null)
 					{
 						// The bitmap is redrawn onto a new Bitmap so the displayed image no longer
@@ -604,16 +604,26 @@ namespace Bibouroku
 						Image nowImage = new Bitmap(preImage.Width, preImage.Height);
 						Graphics graphics = Graphics.FromImage(nowImage);
 						graphics.DrawImage(preImage, 0, 0);
+						graphics.Dispose();
+						preImage.Dispose();
 
 						picture.BackgroundImage = nowImage;
 
 						myStream.Close();
 					}
 				}
-				catch(OutOfMemoryException)
+				// 画像でないファイルはBitmapのコンストラクタがArgumentExceptionを投げる
+				catch(Exception ex) when (ex is OutOfMemoryException || ex is ArgumentException)
 				{
 					MessageBox.Show("扱えないファイルです。画像ファイルを選択してください。", "扱えないファイルです", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					picture.BackgroundImage = null;
+				}
+				finally
+				{
+					if (myStream != null)
+					{
+						myStream.Close();
+					}
 				}
 			}
 			UpdateCategoryPreview();
@@ -715,11 +725,10 @@ namespace Bibouroku
 							case "TitleImageFile":
 							case "NoteImageFile":
 								string fileName = xmlReader.ReadString();
-								// For an empty file name only the title image is cleared,
-								// whichever of the three elements is being read.
+								// An empty file name clears the image of the element being read.
 								if ((fileName == null) || (fileName.Length == 0))
 								{
-									this.TitlePictureBox.BackgroundImage = null;
+									(xmlReader.LocalName == "SideImageFile" ? LeftAreaPictureBox : xmlReader.LocalName == "TitleImageFile" ? (Control)TitlePictureBox : CategoryPreviewPanel).BackgroundImage = null;
 									break;
 								}
 								
@@ -736,6 +745,8 @@ namespace Bibouroku
 								Image nowImage = new Bitmap(preImage.Width, preImage.Height);
 								Graphics graphics = Graphics.FromImage(nowImage);
 								graphics.DrawImage(preImage, 0, 0);
+								graphics.Dispose();
+								preImage.Dispose();
 
 								// ReadString has already advanced the reader, so LocalName may no
 								// longer name the image element when this switch runs.

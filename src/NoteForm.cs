@@ -2389,17 +2389,27 @@ namespace Bibouroku
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 {
                     string[] dropPath = (string[])e.Data.GetData(DataFormats.FileDrop);
-                    // Only the first dropped path is used. A file that is not an image makes
-                    // Image.FromFile throw, and nothing here catches it.
+                    // Only the first dropped path is used. A file that is not an image is
+                    // ignored.
                     string fileName = dropPath[0];
 
                     // 画像ファイルを読み込む
-                    Image original = Image.FromFile(fileName, true);
+                    Image original;
+                    try
+                    {
+                        original = Image.FromFile(fileName, true);
+                    }
+                    catch (OutOfMemoryException)
+                    {
+                        // 画像ではないファイル
+                        return;
+                    }
 
                     // 中身すり替え
                     Image dropImage = new Bitmap(original.Width, original.Height);
                     Graphics g = Graphics.FromImage(dropImage);
                     g.DrawImage(original, 0, 0);
+                    g.Dispose();
 
                     // 内容差し替え
                     imageMemo = dropImage;
@@ -3046,6 +3056,13 @@ namespace Bibouroku
                     // 表題と本文を描画する
                     g.DrawImageUnscaled(titleImage, 0, 0);
                     g.DrawImageUnscaled(contentImage, 0, titleImage.Height);
+                    g.Dispose();
+                    titleImage.Dispose();
+                    contentImage.Dispose();
+                    if (NoteTypeViewPictureBox.Image != null)
+                    {
+                        NoteTypeViewPictureBox.Image.Dispose();
+                    }
                     NoteTypeViewPictureBox.Image = viewImage;
                 }
             }
@@ -3411,6 +3428,10 @@ namespace Bibouroku
                 {
                 	//倍率を元に画像を拡大する
                 	Bitmap scaleImage = new Bitmap(imageMemo, (int)(NoteContentInkPicture.Image.Width * fitSize), (int)(NoteContentInkPicture.Image.Height * fitSize));         //imageMemoを拡大して複製
+                	if (NoteContentInkPicture.Image != imageMemo)
+                	{
+                		NoteContentInkPicture.Image.Dispose();                      //前に拡大した画像を破棄
+                	}
                 	NoteContentInkPicture.Image = scaleImage;                       //InkPictureに貼り付け
                 }
             }

@@ -292,6 +292,7 @@ namespace Bibouroku
             // and the first that matches all keywords is the only one reported.
             if (find)
             {
+                typeText.Dispose();
                 return MatchKeyword.TitleText;
             }
 
@@ -309,6 +310,7 @@ namespace Bibouroku
                     if (sKeyword.Length > 0) { find = true; }
                 }
             }
+            typeText.Dispose();
 
             if (find)
             {
@@ -330,6 +332,7 @@ namespace Bibouroku
                     Ink inkTitle = new Ink();
                     inkTitle.Load(this.titleInk);
                     inkString = TabletPCLib.InkToText(inkTitle);
+                    inkTitle.Dispose();
                 }
                 if (BibourokuData.TitleSearchKind.Equals(DefaultConfig.SearchKind.Fast))
                 {
@@ -366,6 +369,7 @@ namespace Bibouroku
                     Ink inkContent = new Ink();
                     inkContent.Load(this.contentInk);
                     inkString = TabletPCLib.InkToText(inkContent);
+                    inkContent.Dispose();
                 }
                 if (BibourokuData.ContentSearchKind.Equals(DefaultConfig.SearchKind.Fast))
                 {
@@ -415,6 +419,7 @@ namespace Bibouroku
                     Ink ink = new Ink();
                     ink.Load(contentInk);
                     contentConvertedText = TabletPCLib.InkToText(ink);
+                    ink.Dispose();
                     // A null recognition result is stored as "" so the Fast search and the XML
                     // writer always get a string.
                     if (contentConvertedText == null)
@@ -539,9 +544,9 @@ namespace Bibouroku
                 MemoryStream binaryStream = new MemoryStream();
                 imageMemo.Save(binaryStream, System.Drawing.Imaging.ImageFormat.Png);
                 xw.WriteStartAttribute("size", "");
-                xw.WriteValue(binaryStream.GetBuffer().Length);
+                xw.WriteValue(binaryStream.Length);
                 xw.WriteEndAttribute();
-                xw.WriteBase64(binaryStream.GetBuffer(), 0, binaryStream.GetBuffer().Length);
+                xw.WriteBase64(binaryStream.GetBuffer(), 0, (int)binaryStream.Length);
                 xw.WriteEndElement();
             }
 
@@ -738,6 +743,7 @@ namespace Bibouroku
                                 xr.ReadBase64(buffer, 0, buffer.Length);
                                 binaryStream = new MemoryStream();
                                 binaryStream.Write(buffer, 0, buffer.Length);
+                                binaryStream.Position = 0;
                                 // The image is built from the decoded bytes held in this stream.
                                 this.imageMemo = Image.FromStream(binaryStream);
                                 break;

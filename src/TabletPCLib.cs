@@ -80,7 +80,10 @@ namespace Bibouroku
 				RecognitionStatus status;
 				// 結果送り返し
 				RecognitionResult result = context.Recognize(out status);
-				return result.TopString;
+				// 認識に失敗した、または結果が無い場合はnull
+				string text = (status == RecognitionStatus.NoError && result != null ? result.TopString : null);
+				context.Dispose();
+				return text;
 			}
 			else
 			{
@@ -98,7 +101,9 @@ namespace Bibouroku
 			Rectangle bound = strokes.GetBoundingBox();
 			Point ppbEndPoint = new Point(0, 0);
 			ppbEndPoint.Offset(inkPicture.Width, inkPicture.Height);
-			inkPicture.Renderer.PixelToInkSpace(inkPicture.CreateGraphics(), ref ppbEndPoint);
+			Graphics graphics = inkPicture.CreateGraphics();
+			inkPicture.Renderer.PixelToInkSpace(graphics, ref ppbEndPoint);
+			graphics.Dispose();
 			if (bound.X < 0)
 			{
 				strokes.Move(-bound.X, 0);
@@ -137,8 +142,10 @@ namespace Bibouroku
 			Point topLeft = new Point(bound.Left, bound.Top);
 			Point bottomRight = new Point(bound.Left, bound.Top);
 			bottomRight.Offset(bound.Width, bound.Height);
-			inkPicture.Renderer.InkSpaceToPixel(inkPicture.CreateGraphics(), ref topLeft);
-			inkPicture.Renderer.InkSpaceToPixel(inkPicture.CreateGraphics(), ref bottomRight);
+			Graphics graphics = inkPicture.CreateGraphics();
+			inkPicture.Renderer.InkSpaceToPixel(graphics, ref topLeft);
+			inkPicture.Renderer.InkSpaceToPixel(graphics, ref bottomRight);
+			graphics.Dispose();
 			Rectangle strokeSize = new Rectangle(topLeft.X, topLeft.Y, bottomRight.X - topLeft.X, bottomRight.Y - topLeft.Y);
 			int maxWidth = imageWidth > strokeSize.Size.Width + strokeSize.X ? imageWidth : strokeSize.Size.Width + strokeSize.X;
 			int maxHeight = imageHeight > strokeSize.Size.Height + strokeSize.Y ? imageHeight : strokeSize.Size.Height + strokeSize.Y;

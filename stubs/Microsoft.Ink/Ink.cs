@@ -126,7 +126,7 @@ namespace Microsoft.Ink
 		}
 	}
 
-	public class Ink
+	public class Ink : IDisposable
 	{
 		private const int FormatId = 0x314B4E49;	// "INK1"
 		internal List<Stroke> StrokeList = new List<Stroke>();
@@ -191,6 +191,11 @@ namespace Microsoft.Ink
 				}
 				StrokeList.Add(s);
 			}
+		}
+
+		// The strokes are managed lists: there is nothing native to release.
+		public void Dispose()
+		{
 		}
 	}
 

@@ -43,6 +43,8 @@ namespace Bibouroku.Tests
 
 				Call(form, "ExitToolStripMenuItem_Click", null, EventArgs.Empty);
 				Assert.False(icon.Visible);
+				// takes the quit message, which would end the next test's modal dialog at once
+				Application.DoEvents();
 			}
 			finally
 			{
@@ -65,9 +67,20 @@ namespace Bibouroku.Tests
 			Assert.Equal(1980, item.ItemPrice);
 			list.AddAmazonShoppingList(item);
 
-			Restart();
+			// read back where the decimal mark is a comma
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				Restart();
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
 			AmazonData saved = Assert.Single(BibourokuData.AmazonDataList.AmazonShoppingList);
 			Assert.Equal("B000ELEC05", saved.ItemAsin);
+			Assert.Equal(4.0M, saved.ItemRating);
 		}
 
 		private System.Collections.Generic.IEnumerable<AmazonData> Loaded()
@@ -87,6 +100,12 @@ namespace Bibouroku.Tests
 			item.ItemAsin = "B000DVD003";
 			item.ItemPrice = 1;
 			BibourokuData.AmazonDataList.AddAmazonShoppingList(item);
+
+			// a refresh that cannot save leaves the next one free to run
+			Directory.Move(dataDir, dataDir.TrimEnd('/') + "-away");
+			Assert.ThrowsAny<IOException>(() => BibourokuData.AmazonDataList.RefreshShoppingList());
+			Directory.Move(dataDir.TrimEnd('/') + "-away", dataDir);
+			item.ItemPrice = 1;
 
 			BibourokuData.AmazonDataList.RefreshShoppingList();
 
@@ -167,6 +186,12 @@ namespace Bibouroku.Tests
 			Assert.Equal(100, keyword.TextBox.Width);
 			keyword.Text = "USB";
 
+			Call(form, "bindingNavigatorAmazonSearchButtonItem_Click", null, EventArgs.Empty);
+			// clicked again while the worker that searched has not yet reported back
+			for (int i = 0; i < 100 && (BibourokuData.AmazonDataList.SearchingFlg || BibourokuData.AmazonDataList.AmazonSearchList.Count == 0); i++)
+			{
+				System.Threading.Thread.Sleep(100);
+			}
 			Call(form, "bindingNavigatorAmazonSearchButtonItem_Click", null, EventArgs.Empty);
 			System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(form, "SearchAwsBackgroundWorker");
 			for (int i = 0; i < 100 && worker.IsBusy; i++)

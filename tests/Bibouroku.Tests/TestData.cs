@@ -85,8 +85,47 @@ namespace Bibouroku.Tests
 			return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 		}
 
+		/// <summary>
+		/// While the code under test waits on them, answers the file dialog with this file and
+		/// closes each message box, whose captions are returned. Mono's dialogs are forms of its own.
+		/// </summary>
+		protected System.Collections.Generic.List<string> AnswerDialogs(FileDialog dialog, string file)
+		{
+			System.Collections.Generic.List<string> captions = new System.Collections.Generic.List<string>();
+			if (dialogTimer != null)
+			{
+				dialogTimer.Dispose();
+			}
+			Timer timer = dialogTimer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				if (((Form)typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Visible)
+				{
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+					typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+				}
+				foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+				{
+					if (form.GetType().Name == "MessageBoxForm")
+					{
+						captions.Add(form.Text);
+						form.Close();
+					}
+				}
+			};
+			timer.Start();
+			return captions;
+		}
+
+		private Timer dialogTimer;
+
 		public virtual void Dispose()
 		{
+			if (dialogTimer != null)
+			{
+				dialogTimer.Dispose();
+			}
 			foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
 			{
 				form.Dispose();

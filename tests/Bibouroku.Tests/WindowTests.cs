@@ -175,6 +175,9 @@ namespace Bibouroku.Tests
 			AddPage("一", "", 1);
 			NoteForm note = OpenNote();
 			note.ChangeEditMode(true);
+			// a file that is not a picture is let go
+			File.WriteAllText(dataDir + "memo.txt", "memo");
+			Call(note, "NoteForm_DragDrop", note, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dataDir + "memo.txt" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
 			DataObject files = new DataObject(DataFormats.FileDrop, new[] { picture });
 			Call(note, "NoteForm_DragDrop", note, new DragEventArgs(files, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
 			Call(note, "EditModeToolStripButton_Click", null, EventArgs.Empty);
@@ -284,6 +287,29 @@ namespace Bibouroku.Tests
 			Restart();
 			Assert.Equal(16, BibourokuData.HusenGridSize);
 			Assert.Equal(DefaultConfig.HusenDoubleClickAction.OpenNote, BibourokuData.HusenDoubleClickAction);
+		}
+
+		[Fact]
+		public void CategoryImagesComeFromTheChosenFileOrAnImportedCategoryFile()
+		{
+			ConfigForm config = new ConfigForm();
+			config.Show();
+			// a file that is not a picture is refused
+			File.WriteAllText(dataDir + "memo.txt", "memo");
+			System.Collections.Generic.List<string> shown = AnswerDialogs(Field<OpenFileDialog>(config, "ImageFileOpenFileDialog"), dataDir + "memo.txt");
+			Field<ComboBox>(config, "TitleImageComboBox").SelectedIndex = 1;
+			Assert.Equal(new[] { "扱えないファイルです" }, shown);
+			Assert.Null(Field<Control>(config, "TitlePictureBox").BackgroundImage);
+
+			// an empty image element clears its own image
+			new Bitmap(30, 20).Save(dataDir + "title.png");
+			File.WriteAllText(dataDir + "category.xml", "<Category><CategoryName>旅行</CategoryName><SideImageFile></SideImageFile><TitleImageFile>title.png</TitleImageFile></Category>");
+			Assert.NotNull(Field<Control>(config, "LeftAreaPictureBox").BackgroundImage);
+			shown = AnswerDialogs(Field<OpenFileDialog>(config, "CategoryFileOpenFileDialog"), dataDir + "category.xml");
+			Call(config, "ImportCategoryFileButton_Click", null, EventArgs.Empty);
+			Assert.Empty(shown);
+			Assert.Null(Field<Control>(config, "LeftAreaPictureBox").BackgroundImage);
+			Assert.Equal(new Size(30, 20), Field<Control>(config, "TitlePictureBox").BackgroundImage.Size);
 		}
 
 		[Fact]
