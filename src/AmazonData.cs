@@ -51,8 +51,8 @@ namespace Bibouroku
 		public string ItemManufacturer { get { if (itemManufacturer == null) { return ""; } return itemManufacturer; } set { itemManufacturer = value; } }
 		private string itemBrowseNode;		//	商品分類
 		public string ItemBrowseNode { get { if (itemBrowseNode == null) { return ""; } return itemBrowseNode; } set { itemBrowseNode = value; } }
-		private string rankStatus = "-";
-		private string priceStatus = "-";
+		private string rankStatus = DefaultConfig.STATUS_KEEP_STRING;
+		private string priceStatus = DefaultConfig.STATUS_KEEP_STRING;
 
 		private List<AmazonReview> itemEditorialReview = new List<AmazonReview>();	//	商品説明
 		public List<AmazonReview> ItemEditorialReview { get { return itemEditorialReview; } set { itemEditorialReview = value; } }
@@ -113,10 +113,10 @@ namespace Bibouroku
 				{
 					if ( BibourokuData.NoteData.ContainsKey ( pageKey ) )
 					{
-						return "読む";
+						return DefaultConfig.AMAZON_LIST_MEMO_SHOW;
 					}
 				}
-				return "書く";
+				return DefaultConfig.AMAZON_LIST_MEMO_WRITE;
 			}
 		}
 
@@ -173,14 +173,14 @@ namespace Bibouroku
 		/// </summary>
 		public void SaveXML()
 		{
-			string fileName = "sp" + key + "dat.dat";
+			string fileName = DefaultConfig.SHOPPING_DATA_XML_FILENAME_START + key + DefaultConfig.SHOPPING_DATA_XML_FILENAME_END;
 			string dataDir = BibourokuData.DataDir;
 			string filePath = dataDir + fileName;
 			string tempFile = filePath + ".$$$";
 			string backupFile = filePath + ".bak";
 
 			// Copies the current file into the backup folder before it is replaced.
-			CommonFunction.BackupFile ( fileName, BibourokuData.DataDir, BibourokuData.DataDir + "backup\\" );
+			CommonFunction.BackupFile ( fileName, BibourokuData.DataDir, BibourokuData.DataDir + DefaultConfig.BACKUP_DIR_NAME );
 			
 			// The XML is built in memory so it can be encrypted in one call.
 			System.IO.MemoryStream ms = new System.IO.MemoryStream();

@@ -43,7 +43,7 @@ namespace Bibouroku
 			{
 				amazonData.Key = GetNextKey();
 			}
-			amazonData.ListGroup = 1;
+			amazonData.ListGroup = DefaultConfig.SHOPPING_LIST_GROUP;
 			amazonShoppingList.Add(amazonData);
 			amazonData.SaveXML();
 		}
@@ -66,7 +66,7 @@ namespace Bibouroku
 		/// <param name="amazonData"></param>
 		private void AddAmazonHistoryList(AmazonData amazonData)
 		{
-			amazonData.ListGroup = 3;
+			amazonData.ListGroup = DefaultConfig.HISTORY_LIST_GROUP;
 			amazonHistoryList.Add(amazonData);
 			amazonData.SaveXML();
 		}
@@ -100,10 +100,10 @@ namespace Bibouroku
 		/// <param name="key"></param>
 		private void deleteDataFile(int key)
 		{
-			string fileName = "sp" + key + "dat.dat";
+			string fileName = DefaultConfig.SHOPPING_DATA_XML_FILENAME_START + key + DefaultConfig.SHOPPING_DATA_XML_FILENAME_END;
 			string dataDir = BibourokuData.DataDir;
 			string filePath = dataDir + fileName;
-			CommonFunction.BackupFile(fileName, BibourokuData.DataDir, BibourokuData.DataDir + "backup\\");
+			CommonFunction.BackupFile(fileName, BibourokuData.DataDir, BibourokuData.DataDir + DefaultConfig.BACKUP_DIR_NAME);
 			System.IO.File.Delete(filePath);
 		}
 		/// <summary>
@@ -234,13 +234,13 @@ namespace Bibouroku
 		{
 			switch (amazonData.ListGroup)
 			{
-				case 1:
+				case DefaultConfig.SHOPPING_LIST_GROUP:
 					amazonShoppingList.Add(amazonData);
 					break;
-				case 3:
+				case DefaultConfig.HISTORY_LIST_GROUP:
 					amazonHistoryList.Add(amazonData);
 					break;
-				case 0:
+				case DefaultConfig.DEFAULT_LIST_GROUP:
 					amazonSearchList.Add(amazonData);
 					break;
 				default:

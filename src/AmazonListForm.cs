@@ -240,7 +240,7 @@ namespace Bibouroku {
             if (propName.Equals("PageLinkString")) {
                 // "読む" means a page is already linked through PageKey. Any other text creates a
                 // new linked page.
-                if (item.PageLinkString.Equals("読む")) {
+                if (item.PageLinkString.Equals(DefaultConfig.AMAZON_LIST_MEMO_SHOW)) {
                     if (BibourokuData.NoteData.MovePage(item.PageKey)) {
                         BibourokuData.NoteData.ChangeEditMode(false);
                         BibourokuData.NoteData.ChangePenMode(
@@ -249,7 +249,7 @@ namespace Bibouroku {
                 } else {
                     // リンク作成
                     PageData page = new PageData();
-                    page.AddLink(item.ItemUrl, "URL");
+                    page.AddLink(item.ItemUrl, DefaultConfig.LINK_TYPE_URL);
                     page.CategoryId = BibourokuData.DefShippingCategoryId;
                     // The InkEdit only produces RTF with the chosen font, in the form the note's own
                     // boxes write. It is disposed once Rtf has been read.

@@ -130,8 +130,8 @@ namespace Bibouroku
                 foreach( Item item in responseItems.Item )
                 {
                     AmazonData data = MakeAmazonData( item );
-                    // Items from a keyword search are always put in list group 0.
-                    data.ListGroup = 0;
+                    // Items from a keyword search are always put in the default list group.
+                    data.ListGroup = DefaultConfig.DEFAULT_LIST_GROUP;
                     amazonItems.Add( data );
                 }
             }

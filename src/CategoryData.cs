@@ -218,11 +218,11 @@ namespace Bibouroku
 
 		public void SaveXML()
 		{
-			string outputFile = BibourokuData.DataDir + "CategoryData.dat";
+			string outputFile = BibourokuData.DataDir + DefaultConfig.CATEGORY_DATA_XML_FILENAME;
 			string tempFile = outputFile + ".$$$";
 			string backupFile = outputFile + ".bak";
 			//
-			CommonFunction.BackupFile("CategoryData.dat", BibourokuData.DataDir, BibourokuData.DataDir + "backup\\");
+			CommonFunction.BackupFile(DefaultConfig.CATEGORY_DATA_XML_FILENAME, BibourokuData.DataDir, BibourokuData.DataDir + DefaultConfig.BACKUP_DIR_NAME);
 			//
 			MemoryStream imageStream;
 			//
@@ -338,7 +338,7 @@ namespace Bibouroku
 
 		public void LoadXML()
 		{
-			string inputFile = BibourokuData.DataDir + "CategoryData.dat";
+			string inputFile = BibourokuData.DataDir + DefaultConfig.CATEGORY_DATA_XML_FILENAME;
 			XmlTextReader reader = null;
 			MemoryStream memoryStream = null;
 

@@ -155,7 +155,7 @@ namespace Bibouroku
 						|| e.Data.GetData(DataFormats.Text).ToString().StartsWith("https://"))
 				{
 					//ファイル名取得
-					pageData.AddLink(e.Data.GetData(DataFormats.Text).ToString(), "URL");
+					pageData.AddLink(e.Data.GetData(DataFormats.Text).ToString(), DefaultConfig.LINK_TYPE_URL);
 				}
 			}
 			if (e.Data.GetDataPresent(DataFormats.FileDrop))
@@ -164,7 +164,7 @@ namespace Bibouroku
 				foreach (string filename in (string[])e.Data.GetData(DataFormats.FileDrop))
 				{
 					//ファイル名取得
-					pageData.AddLink(filename, "File");
+					pageData.AddLink(filename, DefaultConfig.LINK_TYPE_FILE);
 				}
 			}
 			pageData.SaveXML();

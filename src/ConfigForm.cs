@@ -889,18 +889,18 @@ namespace Bibouroku
 
 		private void SetInitData2Form()
 		{
-			this.BackupCountNumericUpDown.Value = 3;
+			this.BackupCountNumericUpDown.Value = DefaultConfig.DEFAULT_DO_BACKUP;
 			this.IsPenRadioButton.Checked = true;
 			this.IsNotPenRadioButton.Checked = false;
 			this.IsAutoConvRadioButton.Checked = false;
 			this.IsNotAutoConvRadioButton.Checked = true;
 			// Default opacity 0.7 gives "30%". The int cast matches the label format built in the
 			// constructor.
-			HusenOpacityComboBox.SelectedItem = (int)((1 - 0.700000000) * 100) + "%";
+			HusenOpacityComboBox.SelectedItem = (int)((1 - DefaultConfig.DEFAULT_OPACITY) * 100) + "%";
 			this.SoundOnRadioButton.Checked = true;
 			this.AutoSaveCheckBox.Checked = true;
 			this.ImageEffectCheckBox.Checked = true;
-			this.CmBetweenNumericUpDown.Value = Convert.ToDecimal(30);
+			this.CmBetweenNumericUpDown.Value = Convert.ToDecimal(DefaultConfig.DEFAULT_BETWEEN_CM / 60);
 			this.CmBetweenNumericUpDown.Enabled = BibourokuData.IsLicenced;
 			this.CmEnableCheckBox.Checked = true;
 			this.CmEnableCheckBox.Enabled = BibourokuData.IsLicenced;
@@ -927,7 +927,7 @@ namespace Bibouroku
 			}
 			for (int i = 0; i < this.TitleFontSizeComboBox.Items.Count; i++)
 			{
-				if ("9".Equals(this.TitleFontSizeComboBox.Items[i]))
+				if (DefaultConfig.DEFAULT_NOTE_TITLE_FONT_SIZE.Equals(this.TitleFontSizeComboBox.Items[i]))
 				{
 					this.TitleFontSizeComboBox.SelectedIndex = i;
 				}
@@ -943,7 +943,7 @@ namespace Bibouroku
 			}
 			for (int i = 0; i < this.ContentFontSizeComboBox.Items.Count; i++)
 			{
-				if ("9".Equals(this.ContentFontSizeComboBox.Items[i]))
+				if (DefaultConfig.DEFAULT_NOTE_CONTENT_FONT_SIZE.Equals(this.ContentFontSizeComboBox.Items[i]))
 				{
 					this.ContentFontSizeComboBox.SelectedIndex = i;
 				}
@@ -956,10 +956,10 @@ namespace Bibouroku
 			GestureLeftRadioButton.Checked = true;
 			GestureRightRadioButton.Checked = false;
 			NextGestureRadioButton.Checked = true;
-			NextGestureTextBox.Text = @"→";
-			BackGestureTextBox.Text = @"←";
-			EditGestureTextBox.Text = @"↑↓";
-			ChangePenModeGestureTextBox.Text = @"↓";
+			NextGestureTextBox.Text = DefaultConfig.DEFAULT_GESTURE_NEXT_PAGE;
+			BackGestureTextBox.Text = DefaultConfig.DEFAULT_GESTURE_BACK_PAGE;
+			EditGestureTextBox.Text = DefaultConfig.DEFAULT_GESTURE_EDIT_PAGE;
+			ChangePenModeGestureTextBox.Text = DefaultConfig.DEFAULT_GESTURE_CHANGE_PEN_MODE;
 			
 			//ノートのダブルクリック
 			NoteNoActionRdioButton.Checked = true;
@@ -985,13 +985,13 @@ namespace Bibouroku
 			for(int i=0; i<this.ShoppingCategoryComboBox.Items.Count;i++)
 			{
 				CategoryData data = (CategoryData)this.ShoppingCategoryComboBox.Items[i];
-				if (data.CategoryId == 1)
+				if (data.CategoryId == DefaultConfig.DEFAULT_SHOPPING_CATEGORY_ID)
 				{
 					this.ShoppingCategoryComboBox.SelectedIndex = i;
 				}
 				
 			}
-			HusenGridSizeNumericUpDown.Value = 1;
+			HusenGridSizeNumericUpDown.Value = DefaultConfig.DEFAULT_HUSEN_GRID_SIZE;
 
 			// The defaults only fill the form. Nothing is stored until 保存 or 適用 is pressed.
 			ActivateSaveButton();

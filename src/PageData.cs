@@ -450,13 +450,13 @@ namespace Bibouroku
         {
             string filename, fullpath, tmpFullpath, bakFullpath;
 
-            filename = "pg" + key + "dat.dat";
+            filename = DefaultConfig.PAGE_DATA_XML_FILENAME_START + key + DefaultConfig.PAGE_DATA_XML_FILENAME_END;
             fullpath = BibourokuData.DataDir + filename;
             tmpFullpath = fullpath + ".$$$";
             bakFullpath = fullpath + ".bak";
 
             //バックアップを作る
-            CommonFunction.BackupFile(filename, BibourokuData.DataDir, BibourokuData.DataDir + "backup\\");
+            CommonFunction.BackupFile(filename, BibourokuData.DataDir, BibourokuData.DataDir + DefaultConfig.BACKUP_DIR_NAME);
 
             MemoryStream mstream = new MemoryStream();
             XmlTextWriter xw = new XmlTextWriter(mstream, System.Text.Encoding.UTF8);

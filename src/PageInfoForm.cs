@@ -359,7 +359,7 @@ namespace Bibouroku
 				pageData = value;
 				// The file name comes from the page key, e.g. key 12 gives "pg12dat.dat". It is
 				// joined to DataDir with no separator, so DataDir must already end with one.
-				string pageFile = "pg" + value.Key.ToString() + "dat.dat";
+				string pageFile = DefaultConfig.PAGE_DATA_XML_FILENAME_START + value.Key.ToString() + DefaultConfig.PAGE_DATA_XML_FILENAME_END;
 				string absPath = BibourokuData.DataDir + pageFile;
 				FileInfo pageDataFile = new FileInfo(absPath);
 				long dataSize = 0;
