@@ -64,13 +64,13 @@ namespace Bibouroku
 			object yval = yt.GetValue(y, null);
 			
 			//  対象プロパティがIComparableを実装していたらそちらを利用
-			var _x = xval as IComparable;
+			var comparable = xval as IComparable;
 
-            if (_x != null)
+            if (comparable != null)
             {
 				// A descending sort flips the sign of CompareTo. Values that are not IComparable
 				// compare equal.
-				return _x.CompareTo(yval) * (sortOrder ? 1 : -1);
+				return comparable.CompareTo(yval) * (sortOrder ? 1 : -1);
 			}
 
 			return 0;

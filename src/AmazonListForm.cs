@@ -73,37 +73,37 @@ namespace Bibouroku {
             postedTitleLink.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
             postedTitleLink.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 
-            DataGridViewTextBoxColumn postedTitle =
+            DataGridViewTextBoxColumn postedProductGroup =
                 new DataGridViewTextBoxColumn();
-            postedTitle.DataPropertyName = ("ItemProductGroup");
-            postedTitle.Name = ("ジャンル");
-            postedTitle.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            postedTitle.SortMode = DataGridViewColumnSortMode.Programmatic;
-            dataGridView.Columns.Add(postedTitle);
+            postedProductGroup.DataPropertyName = ("ItemProductGroup");
+            postedProductGroup.Name = ("ジャンル");
+            postedProductGroup.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            postedProductGroup.SortMode = DataGridViewColumnSortMode.Programmatic;
+            dataGridView.Columns.Add(postedProductGroup);
 
-            DataGridViewTextBoxColumn postedWeight =
+            DataGridViewTextBoxColumn postedPrice =
                 new DataGridViewTextBoxColumn();
-            postedWeight.DataPropertyName = ("ItemFormattedPrice");
-            postedWeight.Name = ("価格");
-            postedWeight.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            postedWeight.SortMode = DataGridViewColumnSortMode.Programmatic;
-            dataGridView.Columns.Add(postedWeight);
+            postedPrice.DataPropertyName = ("ItemFormattedPrice");
+            postedPrice.Name = ("価格");
+            postedPrice.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            postedPrice.SortMode = DataGridViewColumnSortMode.Programmatic;
+            dataGridView.Columns.Add(postedPrice);
 
-            DataGridViewTextBoxColumn postedDimension =
+            DataGridViewTextBoxColumn postedRank =
                 new DataGridViewTextBoxColumn();
-            postedDimension.DataPropertyName = ("DisplayItemRank");
-            postedDimension.Name = ("順位");
-            postedDimension.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            postedDimension.SortMode = DataGridViewColumnSortMode.Programmatic;
-            dataGridView.Columns.Add(postedDimension);
+            postedRank.DataPropertyName = ("DisplayItemRank");
+            postedRank.Name = ("順位");
+            postedRank.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            postedRank.SortMode = DataGridViewColumnSortMode.Programmatic;
+            dataGridView.Columns.Add(postedRank);
 
-            DataGridViewTextBoxColumn postedType =
+            DataGridViewTextBoxColumn postedTotalNew =
                 new DataGridViewTextBoxColumn();
-            postedType.DataPropertyName = ("ItemTotalNew");
-            postedType.Name = ("在庫");
-            postedType.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            postedType.SortMode = DataGridViewColumnSortMode.Programmatic;
-            dataGridView.Columns.Add(postedType);
+            postedTotalNew.DataPropertyName = ("ItemTotalNew");
+            postedTotalNew.Name = ("在庫");
+            postedTotalNew.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            postedTotalNew.SortMode = DataGridViewColumnSortMode.Programmatic;
+            dataGridView.Columns.Add(postedTotalNew);
 
             DataGridViewTextBoxColumn postedManufacturer =
                 new DataGridViewTextBoxColumn();
@@ -250,7 +250,7 @@ namespace Bibouroku {
                     // リンク作成
                     PageData page = new PageData();
                     page.AddLink(item.ItemUrl, DefaultConfig.LINK_TYPE_URL);
-                    page.CategoryId = BibourokuData.DefShippingCategoryId;
+                    page.CategoryId = BibourokuData.DefShoppingCategoryId;
                     // The InkEdit only produces RTF with the chosen font, in the form the note's own
                     // boxes write. It is disposed once Rtf has been read.
                     Microsoft.Ink.InkEdit rt = new Microsoft.Ink.InkEdit();

@@ -59,7 +59,7 @@ namespace Bibouroku
 
         // 設定：付箋
         static DefaultConfig.HusenDoubleClickAction husenDoubleClickAction = DefaultConfig.DEFAULT_HUSEN_DOUBLE_CLICK_ACTION;
-        static int defShippingCategoryId = DefaultConfig.DEFAULT_SHOPPING_CATEGORY_ID;
+        static int defShoppingCategoryId = DefaultConfig.DEFAULT_SHOPPING_CATEGORY_ID;
         static int husenGridSize = DefaultConfig.DEFAULT_HUSEN_GRID_SIZE; //1,2,4,8,16,32
 
         static DefaultConfig.SearchKind titleSearchKind = DefaultConfig.DEFAULT_TITLE_SEARCH_KIND;
@@ -110,7 +110,7 @@ namespace Bibouroku
         public static DefaultConfig.NoteDoubleClickAction NoteDoubleClickAction { get { return noteDoubleClickAction; } set { noteDoubleClickAction = value; } }
 
         public static DefaultConfig.HusenDoubleClickAction HusenDoubleClickAction { get { return husenDoubleClickAction; } set { husenDoubleClickAction = value; } }
-        public static int DefShippingCategoryId { get { return defShippingCategoryId; } set { defShippingCategoryId = value; } }
+        public static int DefShoppingCategoryId { get { return defShoppingCategoryId; } set { defShoppingCategoryId = value; } }
         public static int HusenGridSize { get { return husenGridSize; } set { husenGridSize = value; } }
 
         public static DefaultConfig.SearchKind TitleSearchKind { get { return titleSearchKind; } set { titleSearchKind = value; } }
@@ -195,9 +195,9 @@ namespace Bibouroku
                 if (fi.Name.ToLower().StartsWith(DefaultConfig.SHOPPING_DATA_XML_FILENAME_START) &&
                     fi.Name.ToLower().EndsWith(DefaultConfig.SHOPPING_DATA_XML_FILENAME_END))
                 {
-                    AmazonData at = new AmazonData();
-                    at.LoadXML(fi.FullName);
-                    amazonDataList.AddAmazonData(at);
+                    AmazonData amazonData = new AmazonData();
+                    amazonData.LoadXML(fi.FullName);
+                    amazonDataList.AddAmazonData(amazonData);
                 }
             }
             // Runs after all pages have loaded, so the sticky notes are built from the complete
@@ -438,7 +438,7 @@ namespace Bibouroku
 
             // defShoppingCategoryId
             xtw.WriteStartElement("defShippingCategoryId");
-            xtw.WriteValue(defShippingCategoryId);
+            xtw.WriteValue(defShoppingCategoryId);
             xtw.WriteEndElement();
 
             // husenGridSize
@@ -732,7 +732,7 @@ namespace Bibouroku
 
                             #region defShippingCategoryId
                             case "defShippingCategoryId":
-                                defShippingCategoryId = Convert.ToInt32(xtr.ReadString());
+                                defShoppingCategoryId = Convert.ToInt32(xtr.ReadString());
                                 break;
                             #endregion
 

@@ -16,7 +16,7 @@ namespace Bibouroku
 		private Hashtable imageLayoutTable;
 
 		private const int CATEGORY_COMBO_INDEX_NOW = 0;
-		private const int CATEGORY_COMBO_INDEX_FILE_SELELCT = 1;
+		private const int CATEGORY_COMBO_INDEX_FILE_SELECT = 1;
 		private const int CATEGORY_COMBO_INDEX_NOTHING = 2;
 		private Hashtable amazonBrowseNodeTable;
 
@@ -43,7 +43,7 @@ namespace Bibouroku
 
 
 			// Indexes 0, 1 and 2 of this list are the sentinels CATEGORY_COMBO_INDEX_NOW,
-			// CATEGORY_COMBO_INDEX_FILE_SELELCT and CATEGORY_COMBO_INDEX_NOTHING, so they must
+			// CATEGORY_COMBO_INDEX_FILE_SELECT and CATEGORY_COMBO_INDEX_NOTHING, so they must
 			// stay first and in that order. Each of them maps to a null image in imageTable.
 			string[] strImageArray = new string[] {"[現在の設定]", "[ファイルから選択]", "[なし]",
 				"リング：黄色","リング：水色","リング：緑","リング：赤","リング：ピンク","リング：灰色","リング：紫",
@@ -319,10 +319,10 @@ namespace Bibouroku
 			for(int i=0; i<this.ShoppingCategoryComboBox.Items.Count;i++)
 			{
 				CategoryData data = (CategoryData)this.ShoppingCategoryComboBox.Items[i];
-				// DefShippingCategoryId is matched against CategoryId. If no category matches,
+				// DefShoppingCategoryId is matched against CategoryId. If no category matches,
 				// nothing is selected, and SetFormData2BibourokuData then fails on the null
 				// SelectedItem.
-				if (data.CategoryId == BibourokuData.DefShippingCategoryId)
+				if (data.CategoryId == BibourokuData.DefShoppingCategoryId)
 				{
 					this.ShoppingCategoryComboBox.SelectedIndex = i;
 				}
@@ -473,7 +473,7 @@ namespace Bibouroku
 			{
 				LeftAreaPictureBox.BackgroundImage = BibourokuData.CategoryList.GetCategory(currentCategoryId).BackImage;
 			}
-			else if (this.BackImageComboBox.SelectedIndex == CATEGORY_COMBO_INDEX_FILE_SELELCT)
+			else if (this.BackImageComboBox.SelectedIndex == CATEGORY_COMBO_INDEX_FILE_SELECT)
 			{
 				//Do nothing
 			}
@@ -489,7 +489,7 @@ namespace Bibouroku
 			{
 				TitlePictureBox.BackgroundImage = BibourokuData.CategoryList.GetCategory(currentCategoryId).TitleImage;
 			}
-			else if (this.TitleImageComboBox.SelectedIndex == CATEGORY_COMBO_INDEX_FILE_SELELCT)
+			else if (this.TitleImageComboBox.SelectedIndex == CATEGORY_COMBO_INDEX_FILE_SELECT)
 			{
 				//Do nothing
 			}
@@ -505,7 +505,7 @@ namespace Bibouroku
 			{
 				CategoryPreviewPanel.BackgroundImage = BibourokuData.CategoryList.GetCategory(currentCategoryId).ContentImage;
 			}
-			else if (this.ContentImageComboBox.SelectedIndex == CATEGORY_COMBO_INDEX_FILE_SELELCT)
+			else if (this.ContentImageComboBox.SelectedIndex == CATEGORY_COMBO_INDEX_FILE_SELECT)
 			{
 				//Do nothing
 			}
@@ -584,7 +584,7 @@ namespace Bibouroku
 		{
 			// Only the file entry loads an image here. Every other entry is resolved by
 			// UpdateCategoryPreview.
-			if (combo.SelectedIndex == CATEGORY_COMBO_INDEX_FILE_SELELCT)
+			if (combo.SelectedIndex == CATEGORY_COMBO_INDEX_FILE_SELECT)
 			{
 				//ユーザー指定
 				if (ImageFileOpenFileDialog.ShowDialog() != DialogResult.OK)
@@ -690,9 +690,9 @@ namespace Bibouroku
 			BackImageComboBox.SelectedIndexChanged -= new EventHandler(BackImageComboBox_SelectedIndexChanged);
 			ContentImageComboBox.SelectedIndexChanged -= new EventHandler(ContentImageComboBox_SelectedIndexChanged);
 			TitleImageComboBox.SelectedIndexChanged -= new EventHandler(TitleImageComboBox_SelectedIndexChanged);
-			BackImageComboBox.SelectedIndex = CATEGORY_COMBO_INDEX_FILE_SELELCT;
-			TitleImageComboBox.SelectedIndex = CATEGORY_COMBO_INDEX_FILE_SELELCT;
-			ContentImageComboBox.SelectedIndex = CATEGORY_COMBO_INDEX_FILE_SELELCT;
+			BackImageComboBox.SelectedIndex = CATEGORY_COMBO_INDEX_FILE_SELECT;
+			TitleImageComboBox.SelectedIndex = CATEGORY_COMBO_INDEX_FILE_SELECT;
+			ContentImageComboBox.SelectedIndex = CATEGORY_COMBO_INDEX_FILE_SELECT;
 			BackImageComboBox.SelectedIndexChanged += new EventHandler(BackImageComboBox_SelectedIndexChanged);
 			ContentImageComboBox.SelectedIndexChanged += new EventHandler(ContentImageComboBox_SelectedIndexChanged);
 			TitleImageComboBox.SelectedIndexChanged += new EventHandler(TitleImageComboBox_SelectedIndexChanged);
@@ -1162,7 +1162,7 @@ namespace Bibouroku
 			
 			//物欲帳
 			CategoryData data = (CategoryData)this.ShoppingCategoryComboBox.SelectedItem;
-			BibourokuData.DefShippingCategoryId = data.CategoryId;
+			BibourokuData.DefShoppingCategoryId = data.CategoryId;
 			BibourokuData.HusenGridSize = Convert.ToInt16(HusenGridSizeNumericUpDown.Value);
 			
 			this.TekiyouButton.Enabled = false;

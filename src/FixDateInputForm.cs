@@ -258,21 +258,21 @@ namespace Bibouroku
 
 		private void OkButton_Click(object sender, EventArgs e)
 		{
-			DateTime FixDate;
+			DateTime fixDate;
 
 			if( this.TimeInputCheckBox.Checked )
 			{
 				// Only the time-of-day part of the time picker is used, added to the chosen date;
 				// e.g. 2024-05-10 plus 14:30 gives 2024-05-10 14:30.
-				FixDate = this.FixDateDateTimePicker.Value + this.FixDateTimeDateTimePicker.Value.TimeOfDay;
+				fixDate = this.FixDateDateTimePicker.Value + this.FixDateTimeDateTimePicker.Value.TimeOfDay;
 			}
 			else
 			{
 				// Without a time, the date picker's value is stored as it stands.
-				FixDate = this.FixDateDateTimePicker.Value;
+				fixDate = this.FixDateDateTimePicker.Value;
 			}
 
-			pageData.FixDate = FixDate;
+			pageData.FixDate = fixDate;
 
 			// The radio buttons share one group box, so at most one is checked; if none is
 			// checked, the alarm keeps its earlier value.
@@ -317,8 +317,7 @@ namespace Bibouroku
 		/// </summary>
 		private void ResetButton_Click(object sender, EventArgs e)
 		{
-			DateTime FixDate = DateTime.MinValue;
-			pageData.FixDate = FixDate;
+			pageData.FixDate = DateTime.MinValue;
 			pageData.Alarm = PageData.AlarmKind.None;
 			pageData.SaveXML();
 

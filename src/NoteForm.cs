@@ -1573,10 +1573,10 @@ namespace Bibouroku
 			PenSelectToolStripSplitButton.Image = FutojiToolStripMenuItem.Image;
 			
 			//選択されたストロークの属性をInkPictureの属性に変更する
-			TabletPCLib.ChangeStorokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
 			// The selected strokes take on the new width and transparency too, so choosing a pen
 			// while strokes are selected restyles them.
-			TabletPCLib.ChangeStorokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
 			
 			//ストロークの選択幅変更のために選択を再設定する
 			if (NoteTitleInkPicture.Selection.Count > 0)
@@ -1610,8 +1610,8 @@ namespace Bibouroku
 			PenSelectToolStripSplitButton.Image = ChuujiToolStripMenuItem.Image;
 			
 			//選択されたストロークの属性をInkPictureの属性に変更する
-			TabletPCLib.ChangeStorokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
-			TabletPCLib.ChangeStorokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
 			
 			//ストロークの選択幅変更のために選択を再設定する
 			if (NoteTitleInkPicture.Selection.Count > 0)
@@ -1645,8 +1645,8 @@ namespace Bibouroku
 			PenSelectToolStripSplitButton.Image = HosojiToolStripMenuItem.Image;
 			
 			//選択されたストロークの属性をInkPictureの属性に変更する
-			TabletPCLib.ChangeStorokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
-			TabletPCLib.ChangeStorokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
 			
 			//ストロークの選択幅変更のために選択を再設定する
 			if (NoteTitleInkPicture.Selection.Count > 0)
@@ -1686,8 +1686,8 @@ namespace Bibouroku
 			PenSelectToolStripSplitButton.Image = KeikouToolStripMenuItem.Image;
 
 			//選択されたストロークの属性をInkPictureの属性に変更する
-			TabletPCLib.ChangeStorokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
-			TabletPCLib.ChangeStorokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
 			
 			//ストロークの選択幅変更のために選択を再設定する
 			if (NoteTitleInkPicture.Selection.Count > 0)
@@ -1710,8 +1710,8 @@ namespace Bibouroku
             NoteContentInkPicture.EditingMode = InkOverlayEditingMode.Ink;
 
 			//選択されたストロークの属性をInkPictureの属性に変更する
-			TabletPCLib.ChangeStorokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
-			TabletPCLib.ChangeStorokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteTitleInkPicture.Selection, NoteTitleInkPicture.DefaultDrawingAttributes);
+			TabletPCLib.ChangeStrokesAttributes(NoteContentInkPicture.Selection, NoteContentInkPicture.DefaultDrawingAttributes);
 			
 			//ストロークの選択幅変更のために選択を再設定する
 			if (NoteTitleInkPicture.Selection.Count > 0)
@@ -1739,8 +1739,8 @@ namespace Bibouroku
 				NoteContentInkPicture.DefaultDrawingAttributes.Color = color;
 				
 				//選択されたストロークのインクの色も変更する
-				TabletPCLib.ChangeStorokesColor(NoteTitleInkPicture.Selection, color);
-				TabletPCLib.ChangeStorokesColor(NoteContentInkPicture.Selection, color);
+				TabletPCLib.ChangeStrokesColor(NoteTitleInkPicture.Selection, color);
+				TabletPCLib.ChangeStrokesColor(NoteContentInkPicture.Selection, color);
 				
 				//ストロークの選択幅変更のために選択を再設定する
 				if (NoteTitleInkPicture.Selection.Count > 0)

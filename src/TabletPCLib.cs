@@ -179,7 +179,7 @@ namespace Bibouroku
 		/// </summary>
 		/// <param name="strokes"></param>
 		/// <param name="color"></param>
-		public static void ChangeStorokesColor(Strokes strokes, Color color)
+		public static void ChangeStrokesColor(Strokes strokes, Color color)
 		{
 			if (strokes == null)
 			{
@@ -195,7 +195,7 @@ namespace Bibouroku
 		/// </summary>
 		/// <param name="strokes"></param>
 		/// <param name="attributes"></param>
-		public static void ChangeStorokesAttributes(Strokes strokes, DrawingAttributes attributes)
+		public static void ChangeStrokesAttributes(Strokes strokes, DrawingAttributes attributes)
 		{
 			if (strokes == null)
 			{
