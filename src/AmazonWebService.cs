@@ -82,12 +82,9 @@ namespace Bibouroku
                 // Only the first Items block of the response is read.
                 Items responseItems = response.Items[0];
 
-                int i = 0;
-                // Indexes Item in step with the loop, so item and responseItems.Item[i] are the
-                // same element.
                 foreach( Item item in responseItems.Item )
                 {
-                    AmazonData data = MakeAmazonData( responseItems.Item[ i++ ] );
+                    AmazonData data = MakeAmazonData( item );
                     amazonItems.Add( data );
                 }
             }

@@ -55,8 +55,7 @@ namespace Bibouroku
 			desCryptoProvider.IV = bytesKey;
 
 			// ファイル暗号化
-			string filenameEncA = filename;
-			FileStream fsEncA = new FileStream(filenameEncA,
+			FileStream fsEncA = new FileStream(filename,
 				FileMode.Create,
 				FileAccess.Write);
 			// 書き込みに失敗してもファイルを閉じる
@@ -297,7 +296,7 @@ namespace Bibouroku
 			Append(frame.GetMethod().DeclaringType.FullName).
 			Append(" ").
 			Append(frame.GetMethod()).
-			Append(memo); ;
+			Append(memo);
 
 			using (StreamWriter w = File.AppendText("trace.log")) {
 				w.WriteLine(sb);

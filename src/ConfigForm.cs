@@ -1039,8 +1039,7 @@ namespace Bibouroku
 			string strOpacity = (string)HusenOpacityComboBox.SelectedItem;
 			string opacity =  strOpacity.Replace("%", "");
 			// This reverses the label format. For example, "30%" gives 1 - 30/100 = 0.7.
-			double firstOpacity = 1 - (System.Convert.ToDouble(opacity)/100);
-			BibourokuData.HusenOpacity = firstOpacity;
+			BibourokuData.HusenOpacity = 1 - (System.Convert.ToDouble(opacity)/100);
 			BibourokuData.SoundOn = this.SoundOnRadioButton.Checked;
 			BibourokuData.AutoSaveOn = this.AutoSaveCheckBox.Checked;
 			BibourokuData.ImageEffectOn = this.ImageEffectCheckBox.Checked;

@@ -2520,7 +2520,7 @@ namespace Bibouroku
 		    {
 		        // In edit mode the focused box gets the edit colour. Font selection and applyFont
 		        // use this colour as the sign of which box is active.
-		        if (sender == (object)NoteContentRichTextBox)
+		        if (sender == NoteContentRichTextBox)
 		        {
 		            NoteTitleRichTextBox.BackColor = TEXT_BOX_UNEDIT_COLOR;
 		            NoteContentRichTextBox.BackColor = TEXT_BOX_EDIT_COLOR;
