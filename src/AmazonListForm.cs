@@ -253,23 +253,23 @@ namespace Bibouroku {
                     page.CategoryId = BibourokuData.DefShoppingCategoryId;
                     // The InkEdit only produces RTF with the chosen font, in the form the note's own
                     // boxes write. It is disposed once Rtf has been read.
-                    Microsoft.Ink.InkEdit rt = new Microsoft.Ink.InkEdit();
-                    rt.Text = item.ItemTitle;
-                    rt.SelectAll();
+                    Microsoft.Ink.InkEdit titleEdit = new Microsoft.Ink.InkEdit();
+                    titleEdit.Text = item.ItemTitle;
+                    titleEdit.SelectAll();
                     Font titleFont = new Font(BibourokuData.DefNoteTitleFontFamily, (float)Convert.ToDouble(BibourokuData.DefNoteTitleFontSize));
-                    rt.SelectionFont = titleFont;
-                    page.TitleText = rt.Rtf;
-                    rt.Dispose();
+                    titleEdit.SelectionFont = titleFont;
+                    page.TitleText = titleEdit.Rtf;
+                    titleEdit.Dispose();
                     titleFont.Dispose();
-                    Microsoft.Ink.InkEdit rt2 = new Microsoft.Ink.InkEdit();
-                    rt2.Text = ("製造元 " + item.ItemManufacturer + "\n" +
+                    Microsoft.Ink.InkEdit contentEdit = new Microsoft.Ink.InkEdit();
+                    contentEdit.Text = ("製造元 " + item.ItemManufacturer + "\n" +
                         "カテゴリ " + item.ItemProductGroup + "\n" +
                         "価格 " + item.ItemFormattedPrice);
-                    rt2.SelectAll();
+                    contentEdit.SelectAll();
                     Font contentFont = new Font(BibourokuData.DefNoteContentFontFamily, (float)Convert.ToDouble(BibourokuData.DefNoteContentFontSize));
-                    rt2.SelectionFont = contentFont;
-                    page.ContentText = rt2.Rtf;
-                    rt2.Dispose();
+                    contentEdit.SelectionFont = contentFont;
+                    page.ContentText = contentEdit.Rtf;
+                    contentEdit.Dispose();
                     contentFont.Dispose();
                     // The order is add, store the key, save, then open. The new page opens in edit
                     // mode with the pen off. If it cannot be shown, the page and the item's key to it

@@ -282,7 +282,7 @@ namespace Bibouroku
             }
 
             // If the item has no editorial reviews, the result is an empty list, never null.
-            List<AmazonReview> reviewList1 = new List<AmazonReview>();
+            List<AmazonReview> editorialReviewList = new List<AmazonReview>();
             try
             {
                 foreach( EditorialReview editorialReview in item.EditorialReviews )
@@ -290,16 +290,16 @@ namespace Bibouroku
                     AmazonReview tmp = new AmazonReview();
                     tmp.Summary = editorialReview.Source;
                     tmp.Contents = editorialReview.Content;
-                    reviewList1.Add( tmp );
+                    editorialReviewList.Add( tmp );
                 }
             }
             catch( NullReferenceException )
             {
             }
-            data.ItemEditorialReview = reviewList1;
+            data.ItemEditorialReview = editorialReviewList;
 
             // If the item has no customer reviews, the result is an empty list, never null.
-            List<AmazonReview> reviewList2 = new List<AmazonReview>();
+            List<AmazonReview> customerReviewList = new List<AmazonReview>();
             try
             {
                 foreach( Review review in item.CustomerReviews.Review )
@@ -308,13 +308,13 @@ namespace Bibouroku
                     tmp.Rating = review.Rating;
                     tmp.Summary = review.Summary;
                     tmp.Contents = review.Content;
-                    reviewList2.Add( tmp );
+                    customerReviewList.Add( tmp );
                 }
             }
             catch (NullReferenceException)
             {
             }
-            data.ItemCustomersReviews = reviewList2;
+            data.ItemCustomersReviews = customerReviewList;
 
             // Records the local time at which the data was built.
             data.UpdateDate = DateTime.Now;
